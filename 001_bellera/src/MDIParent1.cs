@@ -100,10 +100,10 @@ namespace bellera
                     if (File.Exists(strTag))
                     {
                         Process ps = new Process();
-                        // Split the path so the tool starts in its own folder. For example,
-                        // "C:\Tools\a.exe" runs "a.exe" with working directory "C:\Tools".
-                        ps.StartInfo.FileName = strTag.Substring(strTag.LastIndexOf("\\") + 1);
-                        ps.StartInfo.WorkingDirectory = strTag.Remove(strTag.LastIndexOf("\\"));
+                        // The tool starts by its full path in its own folder. For example,
+                        // "/tools/a.exe" runs with working directory "/tools".
+                        ps.StartInfo.FileName = strTag;
+                        ps.StartInfo.WorkingDirectory = Path.GetDirectoryName(strTag);
                         ps.Start();
                     }
                     else
@@ -155,7 +155,7 @@ namespace bellera
                 tsm新建文件夹.Enabled = true;
                 // Paste is offered only on an outside-toolbox folder and only while a cut node is
                 // held.
-                if (tnPaste != null) tsm粘贴.Enabled = true;
+                tsm粘贴.Enabled = tnPaste != null;
             }
             else
             {
@@ -217,7 +217,7 @@ namespace bellera
             string[] strReturnFiles = Directory.GetDirectories(Application.StartupPath);
             foreach (string url in strReturnFiles)
             {
-                string fileName = url.Substring(url.LastIndexOf("\\") + 1);
+                string fileName = Path.GetFileName(url);
                 // Case-insensitive substring match: any folder whose name merely contains "res" or
                 // "nhl" is skipped, not only exact matches.
                 if (fileName.ToLower().Contains("res") || fileName.ToLower().Contains("nhl"))
@@ -232,7 +232,7 @@ namespace bellera
                 string[] strSubFiles = Directory.GetDirectories(url);
                 foreach (string subUrl in strSubFiles)
                 {
-                    fileName = subUrl.Substring(subUrl.LastIndexOf("\\") + 1);
+                    fileName = Path.GetFileName(subUrl);
                     if (fileName.ToLower().Contains("res") || fileName.ToLower().Contains("nhl"))
                     {
                         continue;
@@ -418,6 +418,18 @@ namespace bellera
         }
 
         /// <summary>
+        /// Opens a file or address with its associated program. Mono's shell execute does not hand
+        /// a document or an address on to xdg-open, so under Unix xdg-open is started directly.
+        /// </summary>
+        private static void OpenAssociated(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + target + "\"");
+            else
+                Process.Start(target);
+        }
+
+        /// <summary>
         /// Walks up to the top-level node, whose text tells which toolbox a node belongs to.
         /// </summary>
         private TreeNode GetFirstParentNode(TreeNode tn)
@@ -445,8 +457,8 @@ namespace bellera
             dialog.Filter = "*.exe|*.exe|*.*|*.*";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                // The display text is the part of the path after the last backslash.
-                TreeNode tn = new TreeNode(dialog.FileName.Remove(0, dialog.FileName.LastIndexOf("\\") + 1), imageList1.Images.Count, imageList1.Images.Count);
+                // The display text is the file name without its folder.
+                TreeNode tn = new TreeNode(Path.GetFileName(dialog.FileName), imageList1.Images.Count, imageList1.Images.Count);
                 tn.Name = tn.Text;
                 tn.Tag = dialog.FileName;
                 imageList1.Images.Add(Icon.ExtractAssociatedIcon(dialog.FileName));
@@ -507,17 +519,17 @@ namespace bellera
 
         private void 更新历史ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Application.StartupPath + "\\history.txt");
+            OpenAssociated(Path.Combine(Application.StartupPath, "history.txt"));
         }
 
         private void 最新版本ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://updates.example/latest.html");
+            OpenAssociated("http://updates.example/latest.html");
         }
 
         private void 使用说明ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Application.StartupPath + "\\readme.txt");
+            OpenAssociated(Path.Combine(Application.StartupPath, "readme.txt"));
         }
         #endregion
     }

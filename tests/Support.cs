@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Answers the modal windows that an action opens, one answer per window in order: a string
+    /// answers a file dialog with that path (null cancels it), a DialogResult closes a message box,
+    /// and an Action&lt;Form&gt; works any other dialog. Returns each message box's text.
+    /// </summary>
+    static class Dialogs
+    {
+        public static List<string> Answer(Action action, params object[] answers)
+        {
+            var messages = new List<string>();
+            var queue = new Queue<object>(answers);
+            var seen = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
+                if (f == null) return;
+                seen.Add(f);
+                object answer = queue.Count > 0 ? queue.Dequeue() : DialogResult.Cancel;
+                object owner = Get(f, "owner");
+                if (owner is FileDialog)
+                {
+                    if (answer is string)
+                    {
+                        Get<ComboBox>(owner, "fileNameComboBox").Text = (string)answer;
+                        Get<Button>(owner, "openSaveButton").PerformClick();
+                    }
+                    else
+                        f.DialogResult = DialogResult.Cancel;
+                }
+                else if (f.GetType().Name == "MessageBoxForm")
+                {
+                    messages.Add(Get<string>(f, "msgbox_text"));
+                    f.DialogResult = answer is DialogResult ? (DialogResult)answer : DialogResult.OK;
+                }
+                else if (answer is Action<Form>)
+                    ((Action<Form>)answer)(f);
+                else
+                    f.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return messages;
+        }
+
+        static FieldInfo Field(Type t, string name)
+        {
+            for (; t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
+                if (fi != null) return fi;
+            }
+            return null;
+        }
+
+        public static object Get(object o, string name)
+        {
+            FieldInfo fi = Field(o.GetType(), name);
+            return fi == null ? null : fi.GetValue(o);
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)Get(o, name);
+        }
+
+        /// <summary>Calls a private handler or method by name.</summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        /// <summary>Pumps messages until the condition holds or five seconds pass.</summary>
+        public static bool WaitFor(Func<bool> condition)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!condition() && sw.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+    }
+
+    /// <summary>
+    /// An xdg-open placed first on PATH that logs what it was asked to open, so the tests see
+    /// which file or address a menu hands to the associated program.
+    /// </summary>
+    static class FakeXdgOpen
+    {
+        public static readonly string Log;
+
+        static FakeXdgOpen()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fake-xdg-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Log = Path.Combine(dir, "opened.log");
+            string script = Path.Combine(dir, "xdg-open");
+            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> '" + Log + "'\n");
+            Process.Start("chmod", "+x '" + script + "'").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + Environment.GetEnvironmentVariable("PATH"));
+        }
+
+        /// <summary>Runs the action and returns the line the fake xdg-open logged for it.</summary>
+        public static string Opened(Action action)
+        {
+            File.Delete(Log);
+            action();
+            Dialogs.WaitFor(() => File.Exists(Log) && File.ReadAllText(Log).EndsWith("\n"));
+            return File.Exists(Log) ? File.ReadAllText(Log).Trim() : null;
+        }
+    }
+}
