@@ -124,3 +124,99 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    /// <summary>Works a FrmMod property grid as a user would.</summary>
+    static class Grid
+    {
+        /// <summary>Sets the row with this label and raises the grid's change event.</summary>
+        public static void Set(Form fmod, string label, object value)
+        {
+            PropertyGrid grid = fmod.Controls.OfType<PropertyGrid>().First();
+            GridItem item = Find(Root(grid), label);
+            object old = item.Value;
+            item.PropertyDescriptor.SetValue(grid.SelectedObject, value);
+            MethodInfo changed = fmod.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).First(m => m.Name.EndsWith("PropertyValueChanged"));
+            changed.Invoke(fmod, new object[] { grid, new PropertyValueChangedEventArgs(item, old) });
+        }
+
+        /// <summary>Presses 确定.</summary>
+        public static void Ok(Form fmod)
+        {
+            ((Button)fmod.AcceptButton).PerformClick();
+        }
+
+        public static string[] Labels(Form fmod)
+        {
+            return All(Root(fmod.Controls.OfType<PropertyGrid>().First())).Where(g => g.GridItemType == GridItemType.Property).Select(g => g.Label).ToArray();
+        }
+
+        static GridItem Root(PropertyGrid grid)
+        {
+            GridItem item = grid.SelectedGridItem;
+            while (item.Parent != null) item = item.Parent;
+            return item;
+        }
+
+        static IEnumerable<GridItem> All(GridItem item)
+        {
+            yield return item;
+            foreach (GridItem child in item.GridItems)
+                foreach (GridItem g in All(child)) yield return g;
+        }
+
+        static GridItem Find(GridItem root, string label)
+        {
+            return All(root).First(g => g.GridItemType == GridItemType.Property && g.Label == label);
+        }
+    }
+
+    /// <summary>Save files the tests build for themselves: zeros with a few players and teams.</summary>
+    static class Saves
+    {
+        public static void Put(byte[] b, int offset, string text)
+        {
+            byte[] t = System.Text.Encoding.UTF8.GetBytes(text);
+            Array.Copy(t, 0, b, offset, t.Length);
+        }
+
+        public static void PutInt(byte[] b, int offset, int value, int bytes)
+        {
+            for (int i = 0; i < bytes; i++) b[offset + i] = (byte)(value >> (8 * i));
+        }
+
+        public static int GetInt(byte[] b, int offset, int bytes)
+        {
+            int v = 0;
+            for (int i = 0; i < bytes; i++) v += b[offset + i] << (8 * i);
+            return v;
+        }
+
+        /// <summary>The CRC-32 of b from offset on, as the saves store it.</summary>
+        public static long Crc(byte[] b, int offset)
+        {
+            uint crc = 0xFFFFFFFF;
+            for (int i = offset; i < b.Length; i++)
+            {
+                crc ^= b[i];
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
+            }
+            return crc ^ 0xFFFFFFFF;
+        }
+
+        /// <summary>Writes a settings file in the nine lines LoadMySetting reads.</summary>
+        public static void Settings(string resFolder, string editPath, string editBackup, string blPath, string blBackup, string autoWidth, string teamName)
+        {
+            string[] lines = { "chs", editPath, editBackup, blPath, blBackup, "", "0", autoWidth, teamName };
+            File.WriteAllText(Path.Combine(resFolder, "mysetting.txt"), string.Join("\r\n", lines) + "\r\n", System.Text.Encoding.Unicode);
+        }
+
+        public static string Temp()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "saves-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+    }
+}

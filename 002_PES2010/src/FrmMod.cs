@@ -121,9 +121,8 @@ namespace PES2010
             // edits values instead of adding to them.
             if (PES.modifyType.Contains("add"))
                 PES.modifyType = PES.modifyType.Remove(PES.modifyType.IndexOf("add"));
-            // This test uses the mixed-case "BLHost" and strips the first 6 characters. It only
-            // fires if the mode text still holds that exact casing when the form closes.
-            if (PES.modifyType.Contains("BLHost"))
+            // A "blhost" prefix still there (the dialog was cancelled) is stripped, 6 characters.
+            if (PES.modifyType.Contains("blhost"))
                 PES.modifyType = PES.modifyType.Remove(0, 6);
         }
 

@@ -221,15 +221,15 @@ namespace PES2011
             f.fmod.Text = "BL档主角  " + BLHost.name;
             f.edit.CopyDataBetweenStructEDITPlayer(ref BLHost, ref EDIT.player_Mod);
             PgdEDITPlayer pgd = new PgdEDITPlayer();
-            f.fmod.pgd1.SelectedObject = pgd;
-            f.fmod.pgd1.CollapseAllGridItems();
+            f.fmod.propertyGrid.SelectedObject = pgd;
+            f.fmod.propertyGrid.CollapseAllGridItems();
         }
 
         public void GoToMod_BLSetting()
         {
             f.fmod.Text = "BL档游戏设置";
             PgdBLSetting pgd = new PgdBLSetting();
-            f.fmod.pgd1.SelectedObject = pgd;
+            f.fmod.propertyGrid.SelectedObject = pgd;
         }
 
         /// <summary>

@@ -2548,8 +2548,8 @@ namespace PES2011
             EDIT.player_B.hideAbility = new int[dummy.hideAbility.Length];
 
             PgdEDITPlayer p = new PgdEDITPlayer();
-            f.fmod.pgd1.SelectedObject = p;
-            f.fmod.pgd1.CollapseAllGridItems();
+            f.fmod.propertyGrid.SelectedObject = p;
+            f.fmod.propertyGrid.CollapseAllGridItems();
 
         }
         /// <summary>
@@ -2567,7 +2567,7 @@ namespace PES2011
             EDIT.player_B.hideAbility = new int[dummy.hideAbility.Length];
 
             PgdEDITPlayerAdd p = new PgdEDITPlayerAdd();
-            f.fmod.pgd1.SelectedObject = p;
+            f.fmod.propertyGrid.SelectedObject = p;
         }
         /// <summary>
         /// Opens the team name editor on the first selected team. Cloning Names copies the TeamName
@@ -2587,7 +2587,7 @@ namespace PES2011
             Team_B.Names = new Team.TeamName[1];
 
             PgdEDITTeamName p = new PgdEDITTeamName();
-            f.fmod.pgd1.SelectedObject = p;
+            f.fmod.propertyGrid.SelectedObject = p;
         }
         /// <summary>
         /// Rebuilds the player block of EDITByte and recomputes its checksum. It does not write the

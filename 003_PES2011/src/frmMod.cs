@@ -41,7 +41,7 @@ namespace PES2011
             }
 
             //有此字符串时，移除开头的blhost
-            if (PES.modifyType.Contains("BLHost"))
+            if (PES.modifyType.Contains("blhost"))
             {
                 PES.modifyType = PES.modifyType.Remove(0, 6);
             }
@@ -773,10 +773,10 @@ namespace PES2011
             //00 球员信息
             if (EDIT.player_B.id != 0)
             {
-                EDIT.player_Mod.lp[0] = EDIT.player_Mod.id % 256;
-                EDIT.player_Mod.lp[1] = (EDIT.player_Mod.id % 65536) / 256;
-                EDIT.player_Mod.lp[2] = (EDIT.player_Mod.id / 65536) % 256;
-                EDIT.player_Mod.lp[3] = EDIT.player_Mod.id / 16777216;
+                EDIT.player_Mod.rawData[0] = EDIT.player_Mod.id % 256;
+                EDIT.player_Mod.rawData[1] = (EDIT.player_Mod.id % 65536) / 256;
+                EDIT.player_Mod.rawData[2] = (EDIT.player_Mod.id / 65536) % 256;
+                EDIT.player_Mod.rawData[3] = EDIT.player_Mod.id / 16777216;
 
                 for (int i = 0; i < PES.useRowRight.Length; i++)
                 {
@@ -786,7 +786,7 @@ namespace PES2011
 
                         for (int k = 0; k < 4; k++)
                         {
-                            EDIT.player[PES.useRow[j, i]].lp[k] = EDIT.player_Mod.lp[k];
+                            EDIT.player[PES.useRow[j, i]].rawData[k] = EDIT.player_Mod.rawData[k];
                         }
                     }
                 }
@@ -804,7 +804,7 @@ namespace PES2011
 
                         for (int k = 0; k < EDIT.dummy.nameByte.Length; k++)
                         {
-                            EDIT.player[PES.useRow[j, i]].lp[50 + k] = EDIT.player_Mod.nameByte[k];
+                            EDIT.player[PES.useRow[j, i]].rawData[50 + k] = EDIT.player_Mod.nameByte[k];
                         }
                     }
                 }
@@ -812,16 +812,16 @@ namespace PES2011
 
             if (EDIT.player_B.commentaryName != 0)
             {
-                EDIT.player_Mod.lp[112] = EDIT.player_Mod.commentaryName % 256;
-                EDIT.player_Mod.lp[113] = EDIT.player_Mod.commentaryName / 256;
+                EDIT.player_Mod.rawData[112] = EDIT.player_Mod.commentaryName % 256;
+                EDIT.player_Mod.rawData[113] = EDIT.player_Mod.commentaryName / 256;
 
                 for (int i = 0; i < PES.useRowRight.Length; i++)
                 {
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].commentaryName = EDIT.player_Mod.commentaryName;
-                        EDIT.player[PES.useRow[j, i]].lp[112] = EDIT.player_Mod.lp[112];
-                        EDIT.player[PES.useRow[j, i]].lp[113] = EDIT.player_Mod.lp[113];
+                        EDIT.player[PES.useRow[j, i]].rawData[112] = EDIT.player_Mod.rawData[112];
+                        EDIT.player[PES.useRow[j, i]].rawData[113] = EDIT.player_Mod.rawData[113];
                     }
                 }
             }
@@ -838,7 +838,7 @@ namespace PES2011
 
                         for (int k = 0; k < EDIT.dummy.nameOnShirtByte.Length; k++)
                         {
-                            EDIT.player[PES.useRow[j, i]].lp[96 + k] = EDIT.player_Mod.nameOnShirtByte[k];
+                            EDIT.player[PES.useRow[j, i]].rawData[96 + k] = EDIT.player_Mod.nameOnShirtByte[k];
                         }
                     }
                 }
@@ -851,7 +851,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].charSpacing = EDIT.player_Mod.charSpacing;
-                        EDIT.player[PES.useRow[j, i]].lp[116] = EDIT.player[PES.useRow[j, i]].lp[116] / 8 * 8 + EDIT.player_Mod.charSpacing - 1;
+                        EDIT.player[PES.useRow[j, i]].rawData[116] = EDIT.player[PES.useRow[j, i]].rawData[116] / 8 * 8 + EDIT.player_Mod.charSpacing - 1;
                     }
                 }
             }
@@ -868,8 +868,8 @@ namespace PES2011
                     {
                         EDIT.player[PES.useRow[j, i]].nationalityId = EDIT.player_Mod.nationalityId;
                         EDIT.player[PES.useRow[j, i]].nationalityStr = EDIT.player_Mod.nationalityStr;
-                        EDIT.player[PES.useRow[j, i]].lp[216] = EDIT.player_Mod.nationalityId % 256;
-                        EDIT.player[PES.useRow[j, i]].lp[217] = (EDIT.player_Mod.nationalityId - EDIT.player_Mod.nationalityId % 256) / 256 + EDIT.player[PES.useRow[j, i]].lp[217] / 32 * 32;
+                        EDIT.player[PES.useRow[j, i]].rawData[216] = EDIT.player_Mod.nationalityId % 256;
+                        EDIT.player[PES.useRow[j, i]].rawData[217] = (EDIT.player_Mod.nationalityId - EDIT.player_Mod.nationalityId % 256) / 256 + EDIT.player[PES.useRow[j, i]].rawData[217] / 32 * 32;
                     }
                 }
             }
@@ -881,7 +881,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].age = EDIT.player_Mod.age;
-                        EDIT.player[PES.useRow[j, i]].lp[218] = EDIT.player[PES.useRow[j, i]].lp[218] / 32 * 32 + EDIT.player_Mod.age - 15;
+                        EDIT.player[PES.useRow[j, i]].rawData[218] = EDIT.player[PES.useRow[j, i]].rawData[218] / 32 * 32 + EDIT.player_Mod.age - 15;
                     }
                 }
             }
@@ -893,7 +893,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].strongerFootId = EDIT.player_Mod.strongerFootId;
-                        EDIT.player[PES.useRow[j, i]].lp[120] = EDIT.player[PES.useRow[j, i]].lp[120] / 2 * 2 + EDIT.player_Mod.strongerFootId;
+                        EDIT.player[PES.useRow[j, i]].rawData[120] = EDIT.player[PES.useRow[j, i]].rawData[120] / 2 * 2 + EDIT.player_Mod.strongerFootId;
                     }
                 }
             }
@@ -905,7 +905,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].injuryId = EDIT.player_Mod.injuryId;
-                        EDIT.player[PES.useRow[j, i]].lp[148] = EDIT.player[PES.useRow[j, i]].lp[148] % 64 + EDIT.player_Mod.injuryId * 64;
+                        EDIT.player[PES.useRow[j, i]].rawData[148] = EDIT.player[PES.useRow[j, i]].rawData[148] % 64 + EDIT.player_Mod.injuryId * 64;
                     }
                 }
             }
@@ -917,7 +917,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].grow = EDIT.player_Mod.grow;
-                        EDIT.player[PES.useRow[j, i]].lp[154] = EDIT.player_Mod.grow;
+                        EDIT.player[PES.useRow[j, i]].rawData[154] = EDIT.player_Mod.grow;
                     }
                 }
             }
@@ -929,7 +929,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].attackDirection = EDIT.player_Mod.attackDirection;
-                        EDIT.player[PES.useRow[j, i]].lp[162] = ByteGame.byteGame1(EDIT.player_Mod.attackDirection, EDIT.player[PES.useRow[j, i]].lp[162], 16, 2);
+                        EDIT.player[PES.useRow[j, i]].rawData[162] = ByteGame.byteGame1(EDIT.player_Mod.attackDirection, EDIT.player[PES.useRow[j, i]].rawData[162], 16, 2);
                     }
                 }
             }
@@ -942,7 +942,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].startedPosition = EDIT.player_Mod.startedPosition;
-                        EDIT.player[PES.useRow[j, i]].lp[121] = EDIT.player[PES.useRow[j, i]].lp[121] % 16 + EDIT.player_Mod.startedPosition * 16;
+                        EDIT.player[PES.useRow[j, i]].rawData[121] = EDIT.player[PES.useRow[j, i]].rawData[121] % 16 + EDIT.player_Mod.startedPosition * 16;
                     }
                 }
             }
@@ -954,7 +954,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].gk = EDIT.player_Mod.gk;
-                        EDIT.player[PES.useRow[j, i]].lp[122] = EDIT.player[PES.useRow[j, i]].lp[122] % 128 + EDIT.player_Mod.gk * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[122] = EDIT.player[PES.useRow[j, i]].rawData[122] % 128 + EDIT.player_Mod.gk * 128;
                     }
                 }
             }
@@ -966,7 +966,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].cwp = EDIT.player_Mod.cwp;
-                        EDIT.player[PES.useRow[j, i]].lp[123] = EDIT.player[PES.useRow[j, i]].lp[123] % 128 + EDIT.player_Mod.cwp * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[123] = EDIT.player[PES.useRow[j, i]].rawData[123] % 128 + EDIT.player_Mod.cwp * 128;
                     }
                 }
             }
@@ -978,7 +978,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].cb = EDIT.player_Mod.cb;
-                        EDIT.player[PES.useRow[j, i]].lp[124] = EDIT.player[PES.useRow[j, i]].lp[124] % 128 + EDIT.player_Mod.cb * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[124] = EDIT.player[PES.useRow[j, i]].rawData[124] % 128 + EDIT.player_Mod.cb * 128;
                     }
                 }
             }
@@ -990,7 +990,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sb = EDIT.player_Mod.sb;
-                        EDIT.player[PES.useRow[j, i]].lp[125] = EDIT.player[PES.useRow[j, i]].lp[125] % 128 + EDIT.player_Mod.sb * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[125] = EDIT.player[PES.useRow[j, i]].rawData[125] % 128 + EDIT.player_Mod.sb * 128;
                     }
                 }
             }
@@ -1002,7 +1002,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].dmf = EDIT.player_Mod.dmf;
-                        EDIT.player[PES.useRow[j, i]].lp[126] = EDIT.player[PES.useRow[j, i]].lp[126] % 128 + EDIT.player_Mod.dmf * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[126] = EDIT.player[PES.useRow[j, i]].rawData[126] % 128 + EDIT.player_Mod.dmf * 128;
                     }
                 }
             }
@@ -1014,7 +1014,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].wb = EDIT.player_Mod.wb;
-                        EDIT.player[PES.useRow[j, i]].lp[127] = EDIT.player[PES.useRow[j, i]].lp[127] % 128 + EDIT.player_Mod.wb * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[127] = EDIT.player[PES.useRow[j, i]].rawData[127] % 128 + EDIT.player_Mod.wb * 128;
                     }
                 }
             }
@@ -1026,7 +1026,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].cmf = EDIT.player_Mod.cmf;
-                        EDIT.player[PES.useRow[j, i]].lp[128] = EDIT.player[PES.useRow[j, i]].lp[128] % 128 + EDIT.player_Mod.cmf * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[128] = EDIT.player[PES.useRow[j, i]].rawData[128] % 128 + EDIT.player_Mod.cmf * 128;
                     }
                 }
             }
@@ -1038,7 +1038,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].smf = EDIT.player_Mod.smf;
-                        EDIT.player[PES.useRow[j, i]].lp[129] = EDIT.player[PES.useRow[j, i]].lp[129] % 128 + EDIT.player_Mod.smf * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[129] = EDIT.player[PES.useRow[j, i]].rawData[129] % 128 + EDIT.player_Mod.smf * 128;
                     }
                 }
             }
@@ -1050,7 +1050,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].amf = EDIT.player_Mod.amf;
-                        EDIT.player[PES.useRow[j, i]].lp[130] = EDIT.player[PES.useRow[j, i]].lp[130] % 128 + EDIT.player_Mod.amf * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[130] = EDIT.player[PES.useRow[j, i]].rawData[130] % 128 + EDIT.player_Mod.amf * 128;
                     }
                 }
             }
@@ -1062,7 +1062,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].wf = EDIT.player_Mod.wf;
-                        EDIT.player[PES.useRow[j, i]].lp[131] = EDIT.player[PES.useRow[j, i]].lp[131] % 128 + EDIT.player_Mod.wf * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[131] = EDIT.player[PES.useRow[j, i]].rawData[131] % 128 + EDIT.player_Mod.wf * 128;
                     }
                 }
             }
@@ -1074,7 +1074,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].ss = EDIT.player_Mod.ss;
-                        EDIT.player[PES.useRow[j, i]].lp[132] = EDIT.player[PES.useRow[j, i]].lp[132] % 128 + EDIT.player_Mod.ss * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[132] = EDIT.player[PES.useRow[j, i]].rawData[132] % 128 + EDIT.player_Mod.ss * 128;
                     }
                 }
             }
@@ -1086,7 +1086,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].cf = EDIT.player_Mod.cf;
-                        EDIT.player[PES.useRow[j, i]].lp[133] = EDIT.player[PES.useRow[j, i]].lp[133] % 128 + EDIT.player_Mod.cf * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[133] = EDIT.player[PES.useRow[j, i]].rawData[133] % 128 + EDIT.player_Mod.cf * 128;
                     }
                 }
             }
@@ -1098,7 +1098,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].favouredSideId = EDIT.player_Mod.favouredSideId;
-                        EDIT.player[PES.useRow[j, i]].lp[149] = EDIT.player[PES.useRow[j, i]].lp[149] % 64 + EDIT.player_Mod.favouredSideId * 64;
+                        EDIT.player[PES.useRow[j, i]].rawData[149] = EDIT.player[PES.useRow[j, i]].rawData[149] % 64 + EDIT.player_Mod.favouredSideId * 64;
                     }
                 }
             }
@@ -1111,7 +1111,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].attack = EDIT.player_Mod.attack;
-                        EDIT.player[PES.useRow[j, i]].lp[122] = EDIT.player[PES.useRow[j, i]].lp[122] / 128 * 128 + EDIT.player_Mod.attack;
+                        EDIT.player[PES.useRow[j, i]].rawData[122] = EDIT.player[PES.useRow[j, i]].rawData[122] / 128 * 128 + EDIT.player_Mod.attack;
                     }
                 }
             }
@@ -1123,7 +1123,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].defence = EDIT.player_Mod.defence;
-                        EDIT.player[PES.useRow[j, i]].lp[123] = EDIT.player[PES.useRow[j, i]].lp[123] / 128 * 128 + EDIT.player_Mod.defence;
+                        EDIT.player[PES.useRow[j, i]].rawData[123] = EDIT.player[PES.useRow[j, i]].rawData[123] / 128 * 128 + EDIT.player_Mod.defence;
                     }
                 }
             }
@@ -1135,7 +1135,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].balance = EDIT.player_Mod.balance;
-                        EDIT.player[PES.useRow[j, i]].lp[124] = EDIT.player[PES.useRow[j, i]].lp[124] / 128 * 128 + EDIT.player_Mod.balance;
+                        EDIT.player[PES.useRow[j, i]].rawData[124] = EDIT.player[PES.useRow[j, i]].rawData[124] / 128 * 128 + EDIT.player_Mod.balance;
                     }
                 }
             }
@@ -1147,7 +1147,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].stamina = EDIT.player_Mod.stamina;
-                        EDIT.player[PES.useRow[j, i]].lp[125] = EDIT.player[PES.useRow[j, i]].lp[125] / 128 * 128 + EDIT.player_Mod.stamina;
+                        EDIT.player[PES.useRow[j, i]].rawData[125] = EDIT.player[PES.useRow[j, i]].rawData[125] / 128 * 128 + EDIT.player_Mod.stamina;
                     }
                 }
             }
@@ -1159,7 +1159,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].topSpeed = EDIT.player_Mod.topSpeed;
-                        EDIT.player[PES.useRow[j, i]].lp[126] = EDIT.player[PES.useRow[j, i]].lp[126] / 128 * 128 + EDIT.player_Mod.topSpeed;
+                        EDIT.player[PES.useRow[j, i]].rawData[126] = EDIT.player[PES.useRow[j, i]].rawData[126] / 128 * 128 + EDIT.player_Mod.topSpeed;
                     }
                 }
             }
@@ -1171,7 +1171,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].acceleration = EDIT.player_Mod.acceleration;
-                        EDIT.player[PES.useRow[j, i]].lp[127] = EDIT.player[PES.useRow[j, i]].lp[127] / 128 * 128 + EDIT.player_Mod.acceleration;
+                        EDIT.player[PES.useRow[j, i]].rawData[127] = EDIT.player[PES.useRow[j, i]].rawData[127] / 128 * 128 + EDIT.player_Mod.acceleration;
                     }
                 }
             }
@@ -1183,7 +1183,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].response = EDIT.player_Mod.response;
-                        EDIT.player[PES.useRow[j, i]].lp[128] = EDIT.player[PES.useRow[j, i]].lp[128] / 128 * 128 + EDIT.player_Mod.response;
+                        EDIT.player[PES.useRow[j, i]].rawData[128] = EDIT.player[PES.useRow[j, i]].rawData[128] / 128 * 128 + EDIT.player_Mod.response;
                     }
                 }
             }
@@ -1195,7 +1195,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].agility = EDIT.player_Mod.agility;
-                        EDIT.player[PES.useRow[j, i]].lp[129] = EDIT.player[PES.useRow[j, i]].lp[129] / 128 * 128 + EDIT.player_Mod.agility;
+                        EDIT.player[PES.useRow[j, i]].rawData[129] = EDIT.player[PES.useRow[j, i]].rawData[129] / 128 * 128 + EDIT.player_Mod.agility;
                     }
                 }
             }
@@ -1207,7 +1207,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].dribbleAccuracy = EDIT.player_Mod.dribbleAccuracy;
-                        EDIT.player[PES.useRow[j, i]].lp[130] = EDIT.player[PES.useRow[j, i]].lp[130] / 128 * 128 + EDIT.player_Mod.dribbleAccuracy;
+                        EDIT.player[PES.useRow[j, i]].rawData[130] = EDIT.player[PES.useRow[j, i]].rawData[130] / 128 * 128 + EDIT.player_Mod.dribbleAccuracy;
                     }
                 }
             }
@@ -1219,7 +1219,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].dribbleSpeed = EDIT.player_Mod.dribbleSpeed;
-                        EDIT.player[PES.useRow[j, i]].lp[131] = EDIT.player[PES.useRow[j, i]].lp[131] / 128 * 128 + EDIT.player_Mod.dribbleSpeed;
+                        EDIT.player[PES.useRow[j, i]].rawData[131] = EDIT.player[PES.useRow[j, i]].rawData[131] / 128 * 128 + EDIT.player_Mod.dribbleSpeed;
                     }
                 }
             }
@@ -1231,7 +1231,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].shortPassAccuracy = EDIT.player_Mod.shortPassAccuracy;
-                        EDIT.player[PES.useRow[j, i]].lp[132] = EDIT.player[PES.useRow[j, i]].lp[132] / 128 * 128 + EDIT.player_Mod.shortPassAccuracy;
+                        EDIT.player[PES.useRow[j, i]].rawData[132] = EDIT.player[PES.useRow[j, i]].rawData[132] / 128 * 128 + EDIT.player_Mod.shortPassAccuracy;
                     }
                 }
             }
@@ -1243,7 +1243,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].shortPassSpeed = EDIT.player_Mod.shortPassSpeed;
-                        EDIT.player[PES.useRow[j, i]].lp[133] = EDIT.player[PES.useRow[j, i]].lp[133] / 128 * 128 + EDIT.player_Mod.shortPassSpeed;
+                        EDIT.player[PES.useRow[j, i]].rawData[133] = EDIT.player[PES.useRow[j, i]].rawData[133] / 128 * 128 + EDIT.player_Mod.shortPassSpeed;
                     }
                 }
             }
@@ -1255,7 +1255,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].longPassAccuracy = EDIT.player_Mod.longPassAccuracy;
-                        EDIT.player[PES.useRow[j, i]].lp[134] = EDIT.player[PES.useRow[j, i]].lp[134] / 128 * 128 + EDIT.player_Mod.longPassAccuracy;
+                        EDIT.player[PES.useRow[j, i]].rawData[134] = EDIT.player[PES.useRow[j, i]].rawData[134] / 128 * 128 + EDIT.player_Mod.longPassAccuracy;
                     }
                 }
             }
@@ -1267,7 +1267,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].longPassSpeed = EDIT.player_Mod.longPassSpeed;
-                        EDIT.player[PES.useRow[j, i]].lp[135] = EDIT.player[PES.useRow[j, i]].lp[135] / 128 * 128 + EDIT.player_Mod.longPassSpeed;
+                        EDIT.player[PES.useRow[j, i]].rawData[135] = EDIT.player[PES.useRow[j, i]].rawData[135] / 128 * 128 + EDIT.player_Mod.longPassSpeed;
                     }
                 }
             }
@@ -1279,7 +1279,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].shotAccuracy = EDIT.player_Mod.shotAccuracy;
-                        EDIT.player[PES.useRow[j, i]].lp[136] = EDIT.player[PES.useRow[j, i]].lp[136] / 128 * 128 + EDIT.player_Mod.shotAccuracy;
+                        EDIT.player[PES.useRow[j, i]].rawData[136] = EDIT.player[PES.useRow[j, i]].rawData[136] / 128 * 128 + EDIT.player_Mod.shotAccuracy;
                     }
                 }
             }
@@ -1291,7 +1291,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].shotPower = EDIT.player_Mod.shotPower;
-                        EDIT.player[PES.useRow[j, i]].lp[137] = EDIT.player[PES.useRow[j, i]].lp[137] / 128 * 128 + EDIT.player_Mod.shotPower;
+                        EDIT.player[PES.useRow[j, i]].rawData[137] = EDIT.player[PES.useRow[j, i]].rawData[137] / 128 * 128 + EDIT.player_Mod.shotPower;
                     }
                 }
             }
@@ -1303,7 +1303,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].shotTechnique = EDIT.player_Mod.shotTechnique;
-                        EDIT.player[PES.useRow[j, i]].lp[138] = EDIT.player[PES.useRow[j, i]].lp[138] / 128 * 128 + EDIT.player_Mod.shotTechnique;
+                        EDIT.player[PES.useRow[j, i]].rawData[138] = EDIT.player[PES.useRow[j, i]].rawData[138] / 128 * 128 + EDIT.player_Mod.shotTechnique;
                     }
                 }
             }
@@ -1315,7 +1315,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].freeKickAccuracy = EDIT.player_Mod.freeKickAccuracy;
-                        EDIT.player[PES.useRow[j, i]].lp[139] = EDIT.player[PES.useRow[j, i]].lp[139] / 128 * 128 + EDIT.player_Mod.freeKickAccuracy;
+                        EDIT.player[PES.useRow[j, i]].rawData[139] = EDIT.player[PES.useRow[j, i]].rawData[139] / 128 * 128 + EDIT.player_Mod.freeKickAccuracy;
                     }
                 }
             }
@@ -1327,7 +1327,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].curling = EDIT.player_Mod.curling;
-                        EDIT.player[PES.useRow[j, i]].lp[140] = EDIT.player[PES.useRow[j, i]].lp[140] / 128 * 128 + EDIT.player_Mod.curling;
+                        EDIT.player[PES.useRow[j, i]].rawData[140] = EDIT.player[PES.useRow[j, i]].rawData[140] / 128 * 128 + EDIT.player_Mod.curling;
                     }
                 }
             }
@@ -1339,7 +1339,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].header = EDIT.player_Mod.header;
-                        EDIT.player[PES.useRow[j, i]].lp[141] = EDIT.player[PES.useRow[j, i]].lp[141] / 128 * 128 + EDIT.player_Mod.header;
+                        EDIT.player[PES.useRow[j, i]].rawData[141] = EDIT.player[PES.useRow[j, i]].rawData[141] / 128 * 128 + EDIT.player_Mod.header;
                     }
                 }
             }
@@ -1351,7 +1351,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].jump = EDIT.player_Mod.jump;
-                        EDIT.player[PES.useRow[j, i]].lp[142] = EDIT.player[PES.useRow[j, i]].lp[142] / 128 * 128 + EDIT.player_Mod.jump;
+                        EDIT.player[PES.useRow[j, i]].rawData[142] = EDIT.player[PES.useRow[j, i]].rawData[142] / 128 * 128 + EDIT.player_Mod.jump;
                     }
                 }
             }
@@ -1363,7 +1363,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].teamworkAbility = EDIT.player_Mod.teamworkAbility;
-                        EDIT.player[PES.useRow[j, i]].lp[143] = EDIT.player[PES.useRow[j, i]].lp[143] / 128 * 128 + EDIT.player_Mod.teamworkAbility;
+                        EDIT.player[PES.useRow[j, i]].rawData[143] = EDIT.player[PES.useRow[j, i]].rawData[143] / 128 * 128 + EDIT.player_Mod.teamworkAbility;
                     }
                 }
             }
@@ -1375,7 +1375,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].technique = EDIT.player_Mod.technique;
-                        EDIT.player[PES.useRow[j, i]].lp[144] = EDIT.player[PES.useRow[j, i]].lp[144] / 128 * 128 + EDIT.player_Mod.technique;
+                        EDIT.player[PES.useRow[j, i]].rawData[144] = EDIT.player[PES.useRow[j, i]].rawData[144] / 128 * 128 + EDIT.player_Mod.technique;
                     }
                 }
             }
@@ -1387,7 +1387,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].aggression = EDIT.player_Mod.aggression;
-                        EDIT.player[PES.useRow[j, i]].lp[145] = EDIT.player[PES.useRow[j, i]].lp[145] / 128 * 128 + EDIT.player_Mod.aggression;
+                        EDIT.player[PES.useRow[j, i]].rawData[145] = EDIT.player[PES.useRow[j, i]].rawData[145] / 128 * 128 + EDIT.player_Mod.aggression;
                     }
                 }
             }
@@ -1399,7 +1399,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].tenacity = EDIT.player_Mod.tenacity;
-                        EDIT.player[PES.useRow[j, i]].lp[146] = EDIT.player[PES.useRow[j, i]].lp[146] / 128 * 128 + EDIT.player_Mod.tenacity;
+                        EDIT.player[PES.useRow[j, i]].rawData[146] = EDIT.player[PES.useRow[j, i]].rawData[146] / 128 * 128 + EDIT.player_Mod.tenacity;
                     }
                 }
             }
@@ -1411,7 +1411,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].goalkeepingSkill = EDIT.player_Mod.goalkeepingSkill;
-                        EDIT.player[PES.useRow[j, i]].lp[147] = EDIT.player[PES.useRow[j, i]].lp[147] / 128 * 128 + EDIT.player_Mod.goalkeepingSkill;
+                        EDIT.player[PES.useRow[j, i]].rawData[147] = EDIT.player[PES.useRow[j, i]].rawData[147] / 128 * 128 + EDIT.player_Mod.goalkeepingSkill;
                     }
                 }
             }
@@ -1424,7 +1424,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].form = EDIT.player_Mod.form;
-                        EDIT.player[PES.useRow[j, i]].lp[149] = EDIT.player[PES.useRow[j, i]].lp[149] / 8 * 8 + EDIT.player_Mod.form - 1;
+                        EDIT.player[PES.useRow[j, i]].rawData[149] = EDIT.player[PES.useRow[j, i]].rawData[149] / 8 * 8 + EDIT.player_Mod.form - 1;
                     }
                 }
             }
@@ -1436,7 +1436,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].wfa = EDIT.player_Mod.wfa;
-                        EDIT.player[PES.useRow[j, i]].lp[149] = ByteGame.byteGame1(EDIT.player_Mod.wfa - 1, EDIT.player[PES.useRow[j, i]].lp[149], 64, 8);
+                        EDIT.player[PES.useRow[j, i]].rawData[149] = ByteGame.byteGame1(EDIT.player_Mod.wfa - 1, EDIT.player[PES.useRow[j, i]].rawData[149], 64, 8);
                     }
                 }
             }
@@ -1448,7 +1448,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].wff = EDIT.player_Mod.wff;
-                        EDIT.player[PES.useRow[j, i]].lp[148] = ByteGame.byteGame1(EDIT.player_Mod.wff - 1, EDIT.player[PES.useRow[j, i]].lp[148], 64, 8);
+                        EDIT.player[PES.useRow[j, i]].rawData[148] = ByteGame.byteGame1(EDIT.player_Mod.wff - 1, EDIT.player[PES.useRow[j, i]].rawData[148], 64, 8);
                     }
                 }
             }
@@ -1461,7 +1461,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].pIndex[0] = EDIT.player_Mod.pIndex[0];
-                        EDIT.player[PES.useRow[j, i]].lp[157] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[0], EDIT.player[PES.useRow[j, i]].lp[157], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[157] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[0], EDIT.player[PES.useRow[j, i]].rawData[157], 256, 128);
                     }
                 }
             }
@@ -1476,7 +1476,7 @@ namespace PES2011
                         for (int j = 0; j < PES.useRowLeft.Length; j++)
                         {
                             EDIT.player[PES.useRow[j, i]].pIndex[k] = EDIT.player_Mod.pIndex[k];
-                            EDIT.player[PES.useRow[j, i]].lp[158] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[k], EDIT.player[PES.useRow[j, i]].lp[158], (int)Math.Pow(2, k), (int)Math.Pow(2, k - 1));
+                            EDIT.player[PES.useRow[j, i]].rawData[158] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[k], EDIT.player[PES.useRow[j, i]].rawData[158], (int)Math.Pow(2, k), (int)Math.Pow(2, k - 1));
                         }
                     }
                 }
@@ -1490,7 +1490,7 @@ namespace PES2011
                         for (int j = 0; j < PES.useRowLeft.Length; j++)
                         {
                             EDIT.player[PES.useRow[j, i]].pIndex[k] = EDIT.player_Mod.pIndex[k];
-                            EDIT.player[PES.useRow[j, i]].lp[159] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[k], EDIT.player[PES.useRow[j, i]].lp[159], (int)Math.Pow(2, k - 8), (int)Math.Pow(2, k - 9));
+                            EDIT.player[PES.useRow[j, i]].rawData[159] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[k], EDIT.player[PES.useRow[j, i]].rawData[159], (int)Math.Pow(2, k - 8), (int)Math.Pow(2, k - 9));
                         }
                     }
                 }
@@ -1504,7 +1504,7 @@ namespace PES2011
                         for (int j = 0; j < PES.useRowLeft.Length; j++)
                         {
                             EDIT.player[PES.useRow[j, i]].pIndex[k] = EDIT.player_Mod.pIndex[k];
-                            EDIT.player[PES.useRow[j, i]].lp[161] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[k], EDIT.player[PES.useRow[j, i]].lp[161], (int)Math.Pow(2, k - 16), (int)Math.Pow(2, k - 17));
+                            EDIT.player[PES.useRow[j, i]].rawData[161] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[k], EDIT.player[PES.useRow[j, i]].rawData[161], (int)Math.Pow(2, k - 16), (int)Math.Pow(2, k - 17));
                         }
                     }
                 }
@@ -1518,7 +1518,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[0] = EDIT.player_Mod.sIndex[0];
-                        EDIT.player[PES.useRow[j, i]].lp[139] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[0], EDIT.player[PES.useRow[j, i]].lp[139], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[139] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[0], EDIT.player[PES.useRow[j, i]].rawData[139], 256, 128);
                     }
                 }
             }
@@ -1530,7 +1530,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[1] = EDIT.player_Mod.sIndex[1];
-                        EDIT.player[PES.useRow[j, i]].lp[141] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[1], EDIT.player[PES.useRow[j, i]].lp[141], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[141] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[1], EDIT.player[PES.useRow[j, i]].rawData[141], 256, 128);
                     }
                 }
             }
@@ -1542,7 +1542,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[2] = EDIT.player_Mod.sIndex[2];
-                        EDIT.player[PES.useRow[j, i]].lp[143] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[2], EDIT.player[PES.useRow[j, i]].lp[143], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[143] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[2], EDIT.player[PES.useRow[j, i]].rawData[143], 256, 128);
                     }
                 }
             }
@@ -1554,7 +1554,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[3] = EDIT.player_Mod.sIndex[3];
-                        EDIT.player[PES.useRow[j, i]].lp[134] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[3], EDIT.player[PES.useRow[j, i]].lp[134], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[134] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[3], EDIT.player[PES.useRow[j, i]].rawData[134], 256, 128);
                     }
                 }
             }
@@ -1568,7 +1568,7 @@ namespace PES2011
                         for (int j = 0; j < PES.useRowLeft.Length; j++)
                         {
                             EDIT.player[PES.useRow[j, i]].sIndex[k] = EDIT.player_Mod.sIndex[k];
-                            EDIT.player[PES.useRow[j, i]].lp[150] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[k], EDIT.player[PES.useRow[j, i]].lp[150], (int)Math.Pow(2, k - 3), (int)Math.Pow(2, k - 4));
+                            EDIT.player[PES.useRow[j, i]].rawData[150] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[k], EDIT.player[PES.useRow[j, i]].rawData[150], (int)Math.Pow(2, k - 3), (int)Math.Pow(2, k - 4));
                         }
                     }
                 }
@@ -1581,7 +1581,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[12] = EDIT.player_Mod.sIndex[12];
-                        EDIT.player[PES.useRow[j, i]].lp[152] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[12], EDIT.player[PES.useRow[j, i]].lp[152], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[152] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[12], EDIT.player[PES.useRow[j, i]].rawData[152], 256, 128);
                     }
                 }
             }
@@ -1593,7 +1593,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[13] = EDIT.player_Mod.sIndex[13];
-                        EDIT.player[PES.useRow[j, i]].lp[162] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[13], EDIT.player[PES.useRow[j, i]].lp[162], 2, 1);
+                        EDIT.player[PES.useRow[j, i]].rawData[162] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[13], EDIT.player[PES.useRow[j, i]].rawData[162], 2, 1);
                     }
                 }
             }
@@ -1605,7 +1605,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[14] = EDIT.player_Mod.sIndex[14];
-                        EDIT.player[PES.useRow[j, i]].lp[157] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[14], EDIT.player[PES.useRow[j, i]].lp[157], 16, 8);
+                        EDIT.player[PES.useRow[j, i]].rawData[157] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[14], EDIT.player[PES.useRow[j, i]].rawData[157], 16, 8);
                     }
                 }
             }
@@ -1617,7 +1617,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[15] = EDIT.player_Mod.sIndex[15];
-                        EDIT.player[PES.useRow[j, i]].lp[155] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[15], EDIT.player[PES.useRow[j, i]].lp[155], 8, 4);
+                        EDIT.player[PES.useRow[j, i]].rawData[155] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[15], EDIT.player[PES.useRow[j, i]].rawData[155], 8, 4);
                     }
                 }
             }
@@ -1629,7 +1629,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[16] = EDIT.player_Mod.sIndex[16];
-                        EDIT.player[PES.useRow[j, i]].lp[153] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[16], EDIT.player[PES.useRow[j, i]].lp[153], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[153] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[16], EDIT.player[PES.useRow[j, i]].rawData[153], 256, 128);
                     }
                 }
             }
@@ -1641,7 +1641,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[17] = EDIT.player_Mod.sIndex[17];
-                        EDIT.player[PES.useRow[j, i]].lp[155] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[17], EDIT.player[PES.useRow[j, i]].lp[155], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[155] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[17], EDIT.player[PES.useRow[j, i]].rawData[155], 256, 128);
                     }
                 }
             }
@@ -1655,7 +1655,7 @@ namespace PES2011
                         for (int j = 0; j < PES.useRowLeft.Length; j++)
                         {
                             EDIT.player[PES.useRow[j, i]].sIndex[k] = EDIT.player_Mod.sIndex[k];
-                            EDIT.player[PES.useRow[j, i]].lp[156] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[k], EDIT.player[PES.useRow[j, i]].lp[156], (int)Math.Pow(2, k - 17), (int)Math.Pow(2, k - 18));
+                            EDIT.player[PES.useRow[j, i]].rawData[156] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[k], EDIT.player[PES.useRow[j, i]].rawData[156], (int)Math.Pow(2, k - 17), (int)Math.Pow(2, k - 18));
                         }
                     }
                 }
@@ -1668,7 +1668,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[20] = EDIT.player_Mod.sIndex[20];
-                        EDIT.player[PES.useRow[j, i]].lp[157] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[20], EDIT.player[PES.useRow[j, i]].lp[157], 32, 16);
+                        EDIT.player[PES.useRow[j, i]].rawData[157] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[20], EDIT.player[PES.useRow[j, i]].rawData[157], 32, 16);
                     }
                 }
             }
@@ -1680,7 +1680,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[21] = EDIT.player_Mod.sIndex[21];
-                        EDIT.player[PES.useRow[j, i]].lp[162] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[21], EDIT.player[PES.useRow[j, i]].lp[162], 32, 16);
+                        EDIT.player[PES.useRow[j, i]].rawData[162] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[21], EDIT.player[PES.useRow[j, i]].rawData[162], 32, 16);
                     }
                 }
             }
@@ -1692,7 +1692,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].sIndex[22] = EDIT.player_Mod.sIndex[22];
-                        EDIT.player[PES.useRow[j, i]].lp[151] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[22], EDIT.player[PES.useRow[j, i]].lp[151], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[151] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[22], EDIT.player[PES.useRow[j, i]].rawData[151], 256, 128);
                     }
                 }
             }
@@ -1705,7 +1705,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[0] = EDIT.player_Mod.hideAbility[0];
-                        EDIT.player[PES.useRow[j, i]].lp[136] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[0], EDIT.player[PES.useRow[j, i]].lp[136], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[136] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[0], EDIT.player[PES.useRow[j, i]].rawData[136], 256, 128);
                     }
                 }
             }
@@ -1717,7 +1717,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[1] = EDIT.player_Mod.hideAbility[1];
-                        EDIT.player[PES.useRow[j, i]].lp[137] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[1], EDIT.player[PES.useRow[j, i]].lp[137], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[137] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[1], EDIT.player[PES.useRow[j, i]].rawData[137], 256, 128);
                     }
                 }
             }
@@ -1729,7 +1729,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[2] = EDIT.player_Mod.hideAbility[2];
-                        EDIT.player[PES.useRow[j, i]].lp[138] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[2], EDIT.player[PES.useRow[j, i]].lp[138], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[138] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[2], EDIT.player[PES.useRow[j, i]].rawData[138], 256, 128);
                     }
                 }
             }
@@ -1741,7 +1741,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[3] = EDIT.player_Mod.hideAbility[3];
-                        EDIT.player[PES.useRow[j, i]].lp[140] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[3], EDIT.player[PES.useRow[j, i]].lp[140], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[140] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[3], EDIT.player[PES.useRow[j, i]].rawData[140], 256, 128);
                     }
                 }
             }
@@ -1753,7 +1753,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[4] = EDIT.player_Mod.hideAbility[4];
-                        EDIT.player[PES.useRow[j, i]].lp[142] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[4], EDIT.player[PES.useRow[j, i]].lp[142], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[142] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[4], EDIT.player[PES.useRow[j, i]].rawData[142], 256, 128);
                     }
                 }
             }
@@ -1765,7 +1765,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[5] = EDIT.player_Mod.hideAbility[5];
-                        EDIT.player[PES.useRow[j, i]].lp[144] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[5], EDIT.player[PES.useRow[j, i]].lp[144], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[144] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[5], EDIT.player[PES.useRow[j, i]].rawData[144], 256, 128);
                     }
                 }
             }
@@ -1777,7 +1777,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[6] = EDIT.player_Mod.hideAbility[6];
-                        EDIT.player[PES.useRow[j, i]].lp[145] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[6], EDIT.player[PES.useRow[j, i]].lp[145], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[145] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[6], EDIT.player[PES.useRow[j, i]].rawData[145], 256, 128);
                     }
                 }
             }
@@ -1789,7 +1789,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[7] = EDIT.player_Mod.hideAbility[7];
-                        EDIT.player[PES.useRow[j, i]].lp[146] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[7], EDIT.player[PES.useRow[j, i]].lp[146], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[146] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[7], EDIT.player[PES.useRow[j, i]].rawData[146], 256, 128);
                     }
                 }
             }
@@ -1801,7 +1801,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[8] = EDIT.player_Mod.hideAbility[8];
-                        EDIT.player[PES.useRow[j, i]].lp[147] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[8], EDIT.player[PES.useRow[j, i]].lp[147], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[147] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[8], EDIT.player[PES.useRow[j, i]].rawData[147], 256, 128);
                     }
                 }
             }
@@ -1813,7 +1813,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[9] = EDIT.player_Mod.hideAbility[9];
-                        EDIT.player[PES.useRow[j, i]].lp[135] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[9], EDIT.player[PES.useRow[j, i]].lp[135], 256, 128);
+                        EDIT.player[PES.useRow[j, i]].rawData[135] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[9], EDIT.player[PES.useRow[j, i]].rawData[135], 256, 128);
                     }
                 }
             }
@@ -1825,7 +1825,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hideAbility[10] = EDIT.player_Mod.hideAbility[10];
-                        EDIT.player[PES.useRow[j, i]].lp[155] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[10], EDIT.player[PES.useRow[j, i]].lp[155], 4, 2);
+                        EDIT.player[PES.useRow[j, i]].rawData[155] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[10], EDIT.player[PES.useRow[j, i]].rawData[155], 4, 2);
                     }
                 }
             }
@@ -1838,10 +1838,10 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].headMode = EDIT.player_Mod.headMode;
-                        EDIT.player[PES.useRow[j, i]].lp[167] = EDIT.player_Mod.headMode;
+                        EDIT.player[PES.useRow[j, i]].rawData[167] = EDIT.player_Mod.headMode;
                         if (EDIT.player_Mod.headMode == 72)
                         {
-                            EDIT.player[PES.useRow[j, i]].lp[218] = EDIT.player[PES.useRow[j, i]].lp[218] % 32 + 32;
+                            EDIT.player[PES.useRow[j, i]].rawData[218] = EDIT.player[PES.useRow[j, i]].rawData[218] % 32 + 32;
                         }
                     }
                 }
@@ -1854,8 +1854,8 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].hairLink = EDIT.player_Mod.hairLink;
-                        EDIT.player[PES.useRow[j, i]].lp[168] = (EDIT.player_Mod.hairLink - 3704) % 256;
-                        EDIT.player[PES.useRow[j, i]].lp[169] = (EDIT.player_Mod.hairLink - 3704) / 256 + EDIT.player[PES.useRow[j, i]].lp[169] / 8 * 8;
+                        EDIT.player[PES.useRow[j, i]].rawData[168] = (EDIT.player_Mod.hairLink - 3704) % 256;
+                        EDIT.player[PES.useRow[j, i]].rawData[169] = (EDIT.player_Mod.hairLink - 3704) / 256 + EDIT.player[PES.useRow[j, i]].rawData[169] / 8 * 8;
                     }
                 }
             }
@@ -1867,9 +1867,9 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].faceLink = EDIT.player_Mod.faceLink;
-                        EDIT.player[PES.useRow[j, i]].lp[169] = (EDIT.player_Mod.faceLink - 130) % 2 * 128 + EDIT.player[PES.useRow[j, i]].lp[169] % 128;
-                        EDIT.player[PES.useRow[j, i]].lp[170] = (EDIT.player_Mod.faceLink - 130) / 2 % 256;
-                        EDIT.player[PES.useRow[j, i]].lp[171] = (EDIT.player_Mod.faceLink - 130) / 512 + EDIT.player[PES.useRow[j, i]].lp[171] / 4 * 4;
+                        EDIT.player[PES.useRow[j, i]].rawData[169] = (EDIT.player_Mod.faceLink - 130) % 2 * 128 + EDIT.player[PES.useRow[j, i]].rawData[169] % 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[170] = (EDIT.player_Mod.faceLink - 130) / 2 % 256;
+                        EDIT.player[PES.useRow[j, i]].rawData[171] = (EDIT.player_Mod.faceLink - 130) / 512 + EDIT.player[PES.useRow[j, i]].rawData[171] / 4 * 4;
                     }
                 }
             }
@@ -1882,7 +1882,7 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].height = EDIT.player_Mod.height;
-                        EDIT.player[PES.useRow[j, i]].lp[224] = EDIT.player[PES.useRow[j, i]].lp[224] / 128 * 128 + EDIT.player_Mod.height - 148;
+                        EDIT.player[PES.useRow[j, i]].rawData[224] = EDIT.player[PES.useRow[j, i]].rawData[224] / 128 * 128 + EDIT.player_Mod.height - 148;
                     }
                 }
             }
@@ -1894,8 +1894,8 @@ namespace PES2011
                     for (int j = 0; j < PES.useRowLeft.Length; j++)
                     {
                         EDIT.player[PES.useRow[j, i]].weight = EDIT.player_Mod.weight;
-                        EDIT.player[PES.useRow[j, i]].lp[164] = EDIT.player_Mod.weight % 2 * 128 + EDIT.player[PES.useRow[j, i]].lp[164] % 128;
-                        EDIT.player[PES.useRow[j, i]].lp[165] = EDIT.player_Mod.weight / 2 + EDIT.player[PES.useRow[j, i]].lp[165] / 128 * 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[164] = EDIT.player_Mod.weight % 2 * 128 + EDIT.player[PES.useRow[j, i]].rawData[164] % 128;
+                        EDIT.player[PES.useRow[j, i]].rawData[165] = EDIT.player_Mod.weight / 2 + EDIT.player[PES.useRow[j, i]].rawData[165] / 128 * 128;
                     }
                 }
 
@@ -1914,104 +1914,104 @@ namespace PES2011
                 for (int j = 0; j < PES.useRowLeft.Length; j++)
                 {
                     EDIT.player[PES.useRow[j, i]].age += EDIT.player_Mod.age_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[218] = EDIT.player[PES.useRow[j, i]].lp[218] / 32 * 32 + EDIT.player[PES.useRow[j, i]].age - 15;
+                    EDIT.player[PES.useRow[j, i]].rawData[218] = EDIT.player[PES.useRow[j, i]].rawData[218] / 32 * 32 + EDIT.player[PES.useRow[j, i]].age - 15;
 
                     EDIT.player[PES.useRow[j, i]].injuryId += EDIT.player_Mod.injury_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[148] = EDIT.player[PES.useRow[j, i]].lp[148] % 64 + EDIT.player[PES.useRow[j, i]].injuryId * 64;
+                    EDIT.player[PES.useRow[j, i]].rawData[148] = EDIT.player[PES.useRow[j, i]].rawData[148] % 64 + EDIT.player[PES.useRow[j, i]].injuryId * 64;
 
                     EDIT.player[PES.useRow[j, i]].attack += EDIT.player_Mod.attack_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[122] = EDIT.player[PES.useRow[j, i]].lp[122] / 128 * 128 + EDIT.player[PES.useRow[j, i]].attack;
+                    EDIT.player[PES.useRow[j, i]].rawData[122] = EDIT.player[PES.useRow[j, i]].rawData[122] / 128 * 128 + EDIT.player[PES.useRow[j, i]].attack;
 
                     EDIT.player[PES.useRow[j, i]].defence += EDIT.player_Mod.defence_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[123] = EDIT.player[PES.useRow[j, i]].lp[123] / 128 * 128 + EDIT.player[PES.useRow[j, i]].defence;
+                    EDIT.player[PES.useRow[j, i]].rawData[123] = EDIT.player[PES.useRow[j, i]].rawData[123] / 128 * 128 + EDIT.player[PES.useRow[j, i]].defence;
 
                     EDIT.player[PES.useRow[j, i]].balance += EDIT.player_Mod.balance_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[124] = EDIT.player[PES.useRow[j, i]].lp[124] / 128 * 128 + EDIT.player[PES.useRow[j, i]].balance;
+                    EDIT.player[PES.useRow[j, i]].rawData[124] = EDIT.player[PES.useRow[j, i]].rawData[124] / 128 * 128 + EDIT.player[PES.useRow[j, i]].balance;
 
                     EDIT.player[PES.useRow[j, i]].stamina += EDIT.player_Mod.stamina_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[125] = EDIT.player[PES.useRow[j, i]].lp[125] / 128 * 128 + EDIT.player[PES.useRow[j, i]].stamina;
+                    EDIT.player[PES.useRow[j, i]].rawData[125] = EDIT.player[PES.useRow[j, i]].rawData[125] / 128 * 128 + EDIT.player[PES.useRow[j, i]].stamina;
 
                     EDIT.player[PES.useRow[j, i]].topSpeed += EDIT.player_Mod.topSpeed_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[126] = EDIT.player[PES.useRow[j, i]].lp[126] / 128 * 128 + EDIT.player[PES.useRow[j, i]].topSpeed;
+                    EDIT.player[PES.useRow[j, i]].rawData[126] = EDIT.player[PES.useRow[j, i]].rawData[126] / 128 * 128 + EDIT.player[PES.useRow[j, i]].topSpeed;
 
                     EDIT.player[PES.useRow[j, i]].acceleration += EDIT.player_Mod.acceleration_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[127] = EDIT.player[PES.useRow[j, i]].lp[127] / 128 * 128 + EDIT.player[PES.useRow[j, i]].acceleration;
+                    EDIT.player[PES.useRow[j, i]].rawData[127] = EDIT.player[PES.useRow[j, i]].rawData[127] / 128 * 128 + EDIT.player[PES.useRow[j, i]].acceleration;
 
                     EDIT.player[PES.useRow[j, i]].response += EDIT.player_Mod.response_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[128] = EDIT.player[PES.useRow[j, i]].lp[128] / 128 * 128 + EDIT.player[PES.useRow[j, i]].response;
+                    EDIT.player[PES.useRow[j, i]].rawData[128] = EDIT.player[PES.useRow[j, i]].rawData[128] / 128 * 128 + EDIT.player[PES.useRow[j, i]].response;
 
                     EDIT.player[PES.useRow[j, i]].agility += EDIT.player_Mod.agility_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[129] = EDIT.player[PES.useRow[j, i]].lp[129] / 128 * 128 + EDIT.player[PES.useRow[j, i]].agility;
+                    EDIT.player[PES.useRow[j, i]].rawData[129] = EDIT.player[PES.useRow[j, i]].rawData[129] / 128 * 128 + EDIT.player[PES.useRow[j, i]].agility;
 
                     EDIT.player[PES.useRow[j, i]].dribbleAccuracy += EDIT.player_Mod.dribbleAccuracy_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[130] = EDIT.player[PES.useRow[j, i]].lp[130] / 128 * 128 + EDIT.player[PES.useRow[j, i]].dribbleAccuracy;
+                    EDIT.player[PES.useRow[j, i]].rawData[130] = EDIT.player[PES.useRow[j, i]].rawData[130] / 128 * 128 + EDIT.player[PES.useRow[j, i]].dribbleAccuracy;
 
                     EDIT.player[PES.useRow[j, i]].dribbleSpeed += EDIT.player_Mod.dribbleSpeed_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[131] = EDIT.player[PES.useRow[j, i]].lp[131] / 128 * 128 + EDIT.player[PES.useRow[j, i]].dribbleSpeed;
+                    EDIT.player[PES.useRow[j, i]].rawData[131] = EDIT.player[PES.useRow[j, i]].rawData[131] / 128 * 128 + EDIT.player[PES.useRow[j, i]].dribbleSpeed;
 
                     EDIT.player[PES.useRow[j, i]].shortPassAccuracy += EDIT.player_Mod.shortPassAccuracy_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[132] = EDIT.player[PES.useRow[j, i]].lp[132] / 128 * 128 + EDIT.player[PES.useRow[j, i]].shortPassAccuracy;
+                    EDIT.player[PES.useRow[j, i]].rawData[132] = EDIT.player[PES.useRow[j, i]].rawData[132] / 128 * 128 + EDIT.player[PES.useRow[j, i]].shortPassAccuracy;
 
                     EDIT.player[PES.useRow[j, i]].shortPassSpeed += EDIT.player_Mod.shortPassSpeed_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[133] = EDIT.player[PES.useRow[j, i]].lp[133] / 128 * 128 + EDIT.player[PES.useRow[j, i]].shortPassSpeed;
+                    EDIT.player[PES.useRow[j, i]].rawData[133] = EDIT.player[PES.useRow[j, i]].rawData[133] / 128 * 128 + EDIT.player[PES.useRow[j, i]].shortPassSpeed;
 
                     EDIT.player[PES.useRow[j, i]].longPassAccuracy += EDIT.player_Mod.longPassAccuracy_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[134] = EDIT.player[PES.useRow[j, i]].lp[134] / 128 * 128 + EDIT.player[PES.useRow[j, i]].longPassAccuracy;
+                    EDIT.player[PES.useRow[j, i]].rawData[134] = EDIT.player[PES.useRow[j, i]].rawData[134] / 128 * 128 + EDIT.player[PES.useRow[j, i]].longPassAccuracy;
 
                     EDIT.player[PES.useRow[j, i]].longPassSpeed += EDIT.player_Mod.longPassSpeed_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[135] = EDIT.player[PES.useRow[j, i]].lp[135] / 128 * 128 + EDIT.player[PES.useRow[j, i]].longPassSpeed;
+                    EDIT.player[PES.useRow[j, i]].rawData[135] = EDIT.player[PES.useRow[j, i]].rawData[135] / 128 * 128 + EDIT.player[PES.useRow[j, i]].longPassSpeed;
 
                     EDIT.player[PES.useRow[j, i]].shotAccuracy += EDIT.player_Mod.shotAccuracy_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[136] = EDIT.player[PES.useRow[j, i]].lp[136] / 128 * 128 + EDIT.player[PES.useRow[j, i]].shotAccuracy;
+                    EDIT.player[PES.useRow[j, i]].rawData[136] = EDIT.player[PES.useRow[j, i]].rawData[136] / 128 * 128 + EDIT.player[PES.useRow[j, i]].shotAccuracy;
 
                     EDIT.player[PES.useRow[j, i]].shotPower += EDIT.player_Mod.shotPower_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[137] = EDIT.player[PES.useRow[j, i]].lp[137] / 128 * 128 + EDIT.player[PES.useRow[j, i]].shotPower;
+                    EDIT.player[PES.useRow[j, i]].rawData[137] = EDIT.player[PES.useRow[j, i]].rawData[137] / 128 * 128 + EDIT.player[PES.useRow[j, i]].shotPower;
 
                     EDIT.player[PES.useRow[j, i]].shotTechnique += EDIT.player_Mod.shotTechnique_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[138] = EDIT.player[PES.useRow[j, i]].lp[138] / 128 * 128 + EDIT.player[PES.useRow[j, i]].shotTechnique;
+                    EDIT.player[PES.useRow[j, i]].rawData[138] = EDIT.player[PES.useRow[j, i]].rawData[138] / 128 * 128 + EDIT.player[PES.useRow[j, i]].shotTechnique;
 
                     EDIT.player[PES.useRow[j, i]].freeKickAccuracy += EDIT.player_Mod.freeKickAccuracy_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[139] = EDIT.player[PES.useRow[j, i]].lp[139] / 128 * 128 + EDIT.player[PES.useRow[j, i]].freeKickAccuracy;
+                    EDIT.player[PES.useRow[j, i]].rawData[139] = EDIT.player[PES.useRow[j, i]].rawData[139] / 128 * 128 + EDIT.player[PES.useRow[j, i]].freeKickAccuracy;
 
                     EDIT.player[PES.useRow[j, i]].curling += EDIT.player_Mod.curling_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[140] = EDIT.player[PES.useRow[j, i]].lp[140] / 128 * 128 + EDIT.player[PES.useRow[j, i]].curling;
+                    EDIT.player[PES.useRow[j, i]].rawData[140] = EDIT.player[PES.useRow[j, i]].rawData[140] / 128 * 128 + EDIT.player[PES.useRow[j, i]].curling;
 
                     EDIT.player[PES.useRow[j, i]].header += EDIT.player_Mod.header_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[141] = EDIT.player[PES.useRow[j, i]].lp[141] / 128 * 128 + EDIT.player[PES.useRow[j, i]].header;
+                    EDIT.player[PES.useRow[j, i]].rawData[141] = EDIT.player[PES.useRow[j, i]].rawData[141] / 128 * 128 + EDIT.player[PES.useRow[j, i]].header;
 
                     EDIT.player[PES.useRow[j, i]].jump += EDIT.player_Mod.jump_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[142] = EDIT.player[PES.useRow[j, i]].lp[142] / 128 * 128 + EDIT.player[PES.useRow[j, i]].jump;
+                    EDIT.player[PES.useRow[j, i]].rawData[142] = EDIT.player[PES.useRow[j, i]].rawData[142] / 128 * 128 + EDIT.player[PES.useRow[j, i]].jump;
 
                     EDIT.player[PES.useRow[j, i]].teamworkAbility += EDIT.player_Mod.teamworkAbility_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[143] = EDIT.player[PES.useRow[j, i]].lp[143] / 128 * 128 + EDIT.player[PES.useRow[j, i]].teamworkAbility;
+                    EDIT.player[PES.useRow[j, i]].rawData[143] = EDIT.player[PES.useRow[j, i]].rawData[143] / 128 * 128 + EDIT.player[PES.useRow[j, i]].teamworkAbility;
 
                     EDIT.player[PES.useRow[j, i]].technique += EDIT.player_Mod.technique_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[144] = EDIT.player[PES.useRow[j, i]].lp[144] / 128 * 128 + EDIT.player[PES.useRow[j, i]].technique;
+                    EDIT.player[PES.useRow[j, i]].rawData[144] = EDIT.player[PES.useRow[j, i]].rawData[144] / 128 * 128 + EDIT.player[PES.useRow[j, i]].technique;
 
                     EDIT.player[PES.useRow[j, i]].aggression += EDIT.player_Mod.aggression_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[145] = EDIT.player[PES.useRow[j, i]].lp[145] / 128 * 128 + EDIT.player[PES.useRow[j, i]].aggression;
+                    EDIT.player[PES.useRow[j, i]].rawData[145] = EDIT.player[PES.useRow[j, i]].rawData[145] / 128 * 128 + EDIT.player[PES.useRow[j, i]].aggression;
 
                     EDIT.player[PES.useRow[j, i]].tenacity += EDIT.player_Mod.tenacity_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[146] = EDIT.player[PES.useRow[j, i]].lp[146] / 128 * 128 + EDIT.player[PES.useRow[j, i]].tenacity;
+                    EDIT.player[PES.useRow[j, i]].rawData[146] = EDIT.player[PES.useRow[j, i]].rawData[146] / 128 * 128 + EDIT.player[PES.useRow[j, i]].tenacity;
 
                     EDIT.player[PES.useRow[j, i]].goalkeepingSkill += EDIT.player_Mod.goalkeepingSkill_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[147] = EDIT.player[PES.useRow[j, i]].lp[147] / 128 * 128 + EDIT.player[PES.useRow[j, i]].goalkeepingSkill;
+                    EDIT.player[PES.useRow[j, i]].rawData[147] = EDIT.player[PES.useRow[j, i]].rawData[147] / 128 * 128 + EDIT.player[PES.useRow[j, i]].goalkeepingSkill;
 
                     EDIT.player[PES.useRow[j, i]].form += EDIT.player_Mod.form_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[149] = EDIT.player[PES.useRow[j, i]].lp[149] / 8 * 8 + EDIT.player[PES.useRow[j, i]].form - 1;
+                    EDIT.player[PES.useRow[j, i]].rawData[149] = EDIT.player[PES.useRow[j, i]].rawData[149] / 8 * 8 + EDIT.player[PES.useRow[j, i]].form - 1;
 
                     EDIT.player[PES.useRow[j, i]].wfa += EDIT.player_Mod.wfa_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[149] = ByteGame.byteGame1(EDIT.player[PES.useRow[j, i]].wfa - 1, EDIT.player[PES.useRow[j, i]].lp[149], 64, 8);
+                    EDIT.player[PES.useRow[j, i]].rawData[149] = ByteGame.byteGame1(EDIT.player[PES.useRow[j, i]].wfa - 1, EDIT.player[PES.useRow[j, i]].rawData[149], 64, 8);
 
                     EDIT.player[PES.useRow[j, i]].wff += EDIT.player_Mod.wff_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[148] = ByteGame.byteGame1(EDIT.player[PES.useRow[j, i]].wff - 1, EDIT.player[PES.useRow[j, i]].lp[148], 64, 8);
+                    EDIT.player[PES.useRow[j, i]].rawData[148] = ByteGame.byteGame1(EDIT.player[PES.useRow[j, i]].wff - 1, EDIT.player[PES.useRow[j, i]].rawData[148], 64, 8);
 
                     EDIT.player[PES.useRow[j, i]].height += EDIT.player_Mod.height_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[224] = EDIT.player[PES.useRow[j, i]].lp[224] / 128 * 128 + EDIT.player[PES.useRow[j, i]].height - 148;
+                    EDIT.player[PES.useRow[j, i]].rawData[224] = EDIT.player[PES.useRow[j, i]].rawData[224] / 128 * 128 + EDIT.player[PES.useRow[j, i]].height - 148;
 
                     EDIT.player[PES.useRow[j, i]].weight += EDIT.player_Mod.weight_Add;
-                    EDIT.player[PES.useRow[j, i]].lp[164] = EDIT.player[PES.useRow[j, i]].weight % 2 * 128 + EDIT.player[PES.useRow[j, i]].lp[164] % 128;
-                    EDIT.player[PES.useRow[j, i]].lp[165] = EDIT.player[PES.useRow[j, i]].weight / 2 + EDIT.player[PES.useRow[j, i]].lp[165] / 128 * 128;
+                    EDIT.player[PES.useRow[j, i]].rawData[164] = EDIT.player[PES.useRow[j, i]].weight % 2 * 128 + EDIT.player[PES.useRow[j, i]].rawData[164] % 128;
+                    EDIT.player[PES.useRow[j, i]].rawData[165] = EDIT.player[PES.useRow[j, i]].weight / 2 + EDIT.player[PES.useRow[j, i]].rawData[165] / 128 * 128;
                 }
             }
 
@@ -2130,108 +2130,108 @@ namespace PES2011
 
             //国籍字符串内的数字
             EDIT.player_Mod.nationalityId = Convert.ToInt32(EDIT.player_Mod.nationalityStr.Substring(0, EDIT.player_Mod.nationalityStr.IndexOf("\t")));
-            EDIT.player_Mod.lp[88] = EDIT.player_Mod.nationalityId % 256;
-            EDIT.player_Mod.lp[89] = (EDIT.player_Mod.nationalityId - EDIT.player_Mod.nationalityId % 256) / 256 + EDIT.player_Mod.lp[89] / 32 * 32;
+            EDIT.player_Mod.rawData[88] = EDIT.player_Mod.nationalityId % 256;
+            EDIT.player_Mod.rawData[89] = (EDIT.player_Mod.nationalityId - EDIT.player_Mod.nationalityId % 256) / 256 + EDIT.player_Mod.rawData[89] / 32 * 32;
 
             BlockFileEditor.BLByte[1804170] = (byte)(BlockFileEditor.BLByte[1804170] / 32 * 32 + EDIT.player_Mod.age - 15);
-            EDIT.player_Mod.lp[120] = EDIT.player_Mod.lp[120] / 2 * 2 + EDIT.player_Mod.strongerFootId;
-            EDIT.player_Mod.lp[148] = EDIT.player_Mod.lp[148] % 64 + EDIT.player_Mod.injuryId * 64;
-            EDIT.player_Mod.lp[154] = EDIT.player_Mod.grow;
-            EDIT.player_Mod.lp[162] = ByteGame.byteGame1(EDIT.player_Mod.attackDirection, EDIT.player_Mod.lp[162], 16, 2);
+            EDIT.player_Mod.rawData[120] = EDIT.player_Mod.rawData[120] / 2 * 2 + EDIT.player_Mod.strongerFootId;
+            EDIT.player_Mod.rawData[148] = EDIT.player_Mod.rawData[148] % 64 + EDIT.player_Mod.injuryId * 64;
+            EDIT.player_Mod.rawData[154] = EDIT.player_Mod.grow;
+            EDIT.player_Mod.rawData[162] = ByteGame.byteGame1(EDIT.player_Mod.attackDirection, EDIT.player_Mod.rawData[162], 16, 2);
 
-            EDIT.player_Mod.lp[121] = EDIT.player_Mod.lp[121] % 16 + EDIT.player_Mod.startedPosition * 16;
-            EDIT.player_Mod.lp[122] = EDIT.player_Mod.lp[122] % 128 + EDIT.player_Mod.gk * 128;
-            EDIT.player_Mod.lp[123] = EDIT.player_Mod.lp[123] % 128 + EDIT.player_Mod.cwp * 128;
-            EDIT.player_Mod.lp[124] = EDIT.player_Mod.lp[124] % 128 + EDIT.player_Mod.cb * 128;
-            EDIT.player_Mod.lp[125] = EDIT.player_Mod.lp[125] % 128 + EDIT.player_Mod.sb * 128;
-            EDIT.player_Mod.lp[126] = EDIT.player_Mod.lp[126] % 128 + EDIT.player_Mod.dmf * 128;
-            EDIT.player_Mod.lp[127] = EDIT.player_Mod.lp[127] % 128 + EDIT.player_Mod.wb * 128;
-            EDIT.player_Mod.lp[128] = EDIT.player_Mod.lp[128] % 128 + EDIT.player_Mod.cmf * 128;
-            EDIT.player_Mod.lp[129] = EDIT.player_Mod.lp[129] % 128 + EDIT.player_Mod.smf * 128;
-            EDIT.player_Mod.lp[130] = EDIT.player_Mod.lp[130] % 128 + EDIT.player_Mod.amf * 128;
-            EDIT.player_Mod.lp[131] = EDIT.player_Mod.lp[131] % 128 + EDIT.player_Mod.wf * 128;
-            EDIT.player_Mod.lp[132] = EDIT.player_Mod.lp[132] % 128 + EDIT.player_Mod.ss * 128;
-            EDIT.player_Mod.lp[133] = EDIT.player_Mod.lp[133] % 128 + EDIT.player_Mod.cf * 128;
-            EDIT.player_Mod.lp[149] = EDIT.player_Mod.lp[149] % 64 + EDIT.player_Mod.favouredSideId * 64;
+            EDIT.player_Mod.rawData[121] = EDIT.player_Mod.rawData[121] % 16 + EDIT.player_Mod.startedPosition * 16;
+            EDIT.player_Mod.rawData[122] = EDIT.player_Mod.rawData[122] % 128 + EDIT.player_Mod.gk * 128;
+            EDIT.player_Mod.rawData[123] = EDIT.player_Mod.rawData[123] % 128 + EDIT.player_Mod.cwp * 128;
+            EDIT.player_Mod.rawData[124] = EDIT.player_Mod.rawData[124] % 128 + EDIT.player_Mod.cb * 128;
+            EDIT.player_Mod.rawData[125] = EDIT.player_Mod.rawData[125] % 128 + EDIT.player_Mod.sb * 128;
+            EDIT.player_Mod.rawData[126] = EDIT.player_Mod.rawData[126] % 128 + EDIT.player_Mod.dmf * 128;
+            EDIT.player_Mod.rawData[127] = EDIT.player_Mod.rawData[127] % 128 + EDIT.player_Mod.wb * 128;
+            EDIT.player_Mod.rawData[128] = EDIT.player_Mod.rawData[128] % 128 + EDIT.player_Mod.cmf * 128;
+            EDIT.player_Mod.rawData[129] = EDIT.player_Mod.rawData[129] % 128 + EDIT.player_Mod.smf * 128;
+            EDIT.player_Mod.rawData[130] = EDIT.player_Mod.rawData[130] % 128 + EDIT.player_Mod.amf * 128;
+            EDIT.player_Mod.rawData[131] = EDIT.player_Mod.rawData[131] % 128 + EDIT.player_Mod.wf * 128;
+            EDIT.player_Mod.rawData[132] = EDIT.player_Mod.rawData[132] % 128 + EDIT.player_Mod.ss * 128;
+            EDIT.player_Mod.rawData[133] = EDIT.player_Mod.rawData[133] % 128 + EDIT.player_Mod.cf * 128;
+            EDIT.player_Mod.rawData[149] = EDIT.player_Mod.rawData[149] % 64 + EDIT.player_Mod.favouredSideId * 64;
 
-            EDIT.player_Mod.lp[122] = EDIT.player_Mod.lp[122] / 128 * 128 + EDIT.player_Mod.attack;
-            EDIT.player_Mod.lp[123] = EDIT.player_Mod.lp[123] / 128 * 128 + EDIT.player_Mod.defence;
-            EDIT.player_Mod.lp[124] = EDIT.player_Mod.lp[124] / 128 * 128 + EDIT.player_Mod.balance;
-            EDIT.player_Mod.lp[125] = EDIT.player_Mod.lp[125] / 128 * 128 + EDIT.player_Mod.stamina;
-            EDIT.player_Mod.lp[126] = EDIT.player_Mod.lp[126] / 128 * 128 + EDIT.player_Mod.topSpeed;
-            EDIT.player_Mod.lp[127] = EDIT.player_Mod.lp[127] / 128 * 128 + EDIT.player_Mod.acceleration;
-            EDIT.player_Mod.lp[128] = EDIT.player_Mod.lp[128] / 128 * 128 + EDIT.player_Mod.response;
-            EDIT.player_Mod.lp[129] = EDIT.player_Mod.lp[129] / 128 * 128 + EDIT.player_Mod.agility;
-            EDIT.player_Mod.lp[130] = EDIT.player_Mod.lp[130] / 128 * 128 + EDIT.player_Mod.dribbleAccuracy;
-            EDIT.player_Mod.lp[131] = EDIT.player_Mod.lp[131] / 128 * 128 + EDIT.player_Mod.dribbleSpeed;
-            EDIT.player_Mod.lp[132] = EDIT.player_Mod.lp[132] / 128 * 128 + EDIT.player_Mod.shortPassAccuracy;
-            EDIT.player_Mod.lp[133] = EDIT.player_Mod.lp[133] / 128 * 128 + EDIT.player_Mod.shortPassSpeed;
-            EDIT.player_Mod.lp[134] = EDIT.player_Mod.lp[134] / 128 * 128 + EDIT.player_Mod.longPassAccuracy;
-            EDIT.player_Mod.lp[135] = EDIT.player_Mod.lp[135] / 128 * 128 + EDIT.player_Mod.longPassSpeed;
-            EDIT.player_Mod.lp[136] = EDIT.player_Mod.lp[136] / 128 * 128 + EDIT.player_Mod.shotAccuracy;
-            EDIT.player_Mod.lp[137] = EDIT.player_Mod.lp[137] / 128 * 128 + EDIT.player_Mod.shotPower;
-            EDIT.player_Mod.lp[138] = EDIT.player_Mod.lp[138] / 128 * 128 + EDIT.player_Mod.shotTechnique;
-            EDIT.player_Mod.lp[139] = EDIT.player_Mod.lp[139] / 128 * 128 + EDIT.player_Mod.freeKickAccuracy;
-            EDIT.player_Mod.lp[140] = EDIT.player_Mod.lp[140] / 128 * 128 + EDIT.player_Mod.curling;
-            EDIT.player_Mod.lp[141] = EDIT.player_Mod.lp[141] / 128 * 128 + EDIT.player_Mod.header;
-            EDIT.player_Mod.lp[142] = EDIT.player_Mod.lp[142] / 128 * 128 + EDIT.player_Mod.jump;
-            EDIT.player_Mod.lp[143] = EDIT.player_Mod.lp[143] / 128 * 128 + EDIT.player_Mod.teamworkAbility;
-            EDIT.player_Mod.lp[144] = EDIT.player_Mod.lp[144] / 128 * 128 + EDIT.player_Mod.technique;
-            EDIT.player_Mod.lp[145] = EDIT.player_Mod.lp[145] / 128 * 128 + EDIT.player_Mod.aggression;
-            EDIT.player_Mod.lp[146] = EDIT.player_Mod.lp[146] / 128 * 128 + EDIT.player_Mod.tenacity;
-            EDIT.player_Mod.lp[147] = EDIT.player_Mod.lp[147] / 128 * 128 + EDIT.player_Mod.goalkeepingSkill;
+            EDIT.player_Mod.rawData[122] = EDIT.player_Mod.rawData[122] / 128 * 128 + EDIT.player_Mod.attack;
+            EDIT.player_Mod.rawData[123] = EDIT.player_Mod.rawData[123] / 128 * 128 + EDIT.player_Mod.defence;
+            EDIT.player_Mod.rawData[124] = EDIT.player_Mod.rawData[124] / 128 * 128 + EDIT.player_Mod.balance;
+            EDIT.player_Mod.rawData[125] = EDIT.player_Mod.rawData[125] / 128 * 128 + EDIT.player_Mod.stamina;
+            EDIT.player_Mod.rawData[126] = EDIT.player_Mod.rawData[126] / 128 * 128 + EDIT.player_Mod.topSpeed;
+            EDIT.player_Mod.rawData[127] = EDIT.player_Mod.rawData[127] / 128 * 128 + EDIT.player_Mod.acceleration;
+            EDIT.player_Mod.rawData[128] = EDIT.player_Mod.rawData[128] / 128 * 128 + EDIT.player_Mod.response;
+            EDIT.player_Mod.rawData[129] = EDIT.player_Mod.rawData[129] / 128 * 128 + EDIT.player_Mod.agility;
+            EDIT.player_Mod.rawData[130] = EDIT.player_Mod.rawData[130] / 128 * 128 + EDIT.player_Mod.dribbleAccuracy;
+            EDIT.player_Mod.rawData[131] = EDIT.player_Mod.rawData[131] / 128 * 128 + EDIT.player_Mod.dribbleSpeed;
+            EDIT.player_Mod.rawData[132] = EDIT.player_Mod.rawData[132] / 128 * 128 + EDIT.player_Mod.shortPassAccuracy;
+            EDIT.player_Mod.rawData[133] = EDIT.player_Mod.rawData[133] / 128 * 128 + EDIT.player_Mod.shortPassSpeed;
+            EDIT.player_Mod.rawData[134] = EDIT.player_Mod.rawData[134] / 128 * 128 + EDIT.player_Mod.longPassAccuracy;
+            EDIT.player_Mod.rawData[135] = EDIT.player_Mod.rawData[135] / 128 * 128 + EDIT.player_Mod.longPassSpeed;
+            EDIT.player_Mod.rawData[136] = EDIT.player_Mod.rawData[136] / 128 * 128 + EDIT.player_Mod.shotAccuracy;
+            EDIT.player_Mod.rawData[137] = EDIT.player_Mod.rawData[137] / 128 * 128 + EDIT.player_Mod.shotPower;
+            EDIT.player_Mod.rawData[138] = EDIT.player_Mod.rawData[138] / 128 * 128 + EDIT.player_Mod.shotTechnique;
+            EDIT.player_Mod.rawData[139] = EDIT.player_Mod.rawData[139] / 128 * 128 + EDIT.player_Mod.freeKickAccuracy;
+            EDIT.player_Mod.rawData[140] = EDIT.player_Mod.rawData[140] / 128 * 128 + EDIT.player_Mod.curling;
+            EDIT.player_Mod.rawData[141] = EDIT.player_Mod.rawData[141] / 128 * 128 + EDIT.player_Mod.header;
+            EDIT.player_Mod.rawData[142] = EDIT.player_Mod.rawData[142] / 128 * 128 + EDIT.player_Mod.jump;
+            EDIT.player_Mod.rawData[143] = EDIT.player_Mod.rawData[143] / 128 * 128 + EDIT.player_Mod.teamworkAbility;
+            EDIT.player_Mod.rawData[144] = EDIT.player_Mod.rawData[144] / 128 * 128 + EDIT.player_Mod.technique;
+            EDIT.player_Mod.rawData[145] = EDIT.player_Mod.rawData[145] / 128 * 128 + EDIT.player_Mod.aggression;
+            EDIT.player_Mod.rawData[146] = EDIT.player_Mod.rawData[146] / 128 * 128 + EDIT.player_Mod.tenacity;
+            EDIT.player_Mod.rawData[147] = EDIT.player_Mod.rawData[147] / 128 * 128 + EDIT.player_Mod.goalkeepingSkill;
 
-            EDIT.player_Mod.lp[149] = EDIT.player_Mod.lp[149] / 8 * 8 + EDIT.player_Mod.form - 1;
-            EDIT.player_Mod.lp[149] = ByteGame.byteGame1(EDIT.player_Mod.wfa - 1, EDIT.player_Mod.lp[149], 64, 8);
-            EDIT.player_Mod.lp[148] = ByteGame.byteGame1(EDIT.player_Mod.wff - 1, EDIT.player_Mod.lp[148], 64, 8);
+            EDIT.player_Mod.rawData[149] = EDIT.player_Mod.rawData[149] / 8 * 8 + EDIT.player_Mod.form - 1;
+            EDIT.player_Mod.rawData[149] = ByteGame.byteGame1(EDIT.player_Mod.wfa - 1, EDIT.player_Mod.rawData[149], 64, 8);
+            EDIT.player_Mod.rawData[148] = ByteGame.byteGame1(EDIT.player_Mod.wff - 1, EDIT.player_Mod.rawData[148], 64, 8);
 
-            EDIT.player_Mod.lp[157] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[0], EDIT.player_Mod.lp[157], 256, 128);
+            EDIT.player_Mod.rawData[157] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[0], EDIT.player_Mod.rawData[157], 256, 128);
             for (int i = 1; i < 9; i += 1)
             {
-                EDIT.player_Mod.lp[158] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[i], EDIT.player_Mod.lp[158], (int)Math.Pow(2, i), (int)Math.Pow(2, i - 1));
+                EDIT.player_Mod.rawData[158] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[i], EDIT.player_Mod.rawData[158], (int)Math.Pow(2, i), (int)Math.Pow(2, i - 1));
             }
             for (int i = 9; i < 17; i += 1)
             {
-                EDIT.player_Mod.lp[159] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[i], EDIT.player_Mod.lp[159], (int)Math.Pow(2, i - 8), (int)Math.Pow(2, i - 9));
+                EDIT.player_Mod.rawData[159] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[i], EDIT.player_Mod.rawData[159], (int)Math.Pow(2, i - 8), (int)Math.Pow(2, i - 9));
             }
             for (int i = 17; i < 19; i += 1)
             {
-                EDIT.player_Mod.lp[161] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[i], EDIT.player_Mod.lp[161], (int)Math.Pow(2, i - 16), (int)Math.Pow(2, i - 17));
+                EDIT.player_Mod.rawData[161] = ByteGame.byteGame1(EDIT.player_Mod.pIndex[i], EDIT.player_Mod.rawData[161], (int)Math.Pow(2, i - 16), (int)Math.Pow(2, i - 17));
             }
 
-            EDIT.player_Mod.lp[139] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[0], EDIT.player_Mod.lp[139], 256, 128);
-            EDIT.player_Mod.lp[141] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[1], EDIT.player_Mod.lp[141], 256, 128);
-            EDIT.player_Mod.lp[143] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[2], EDIT.player_Mod.lp[143], 256, 128);
-            EDIT.player_Mod.lp[134] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[3], EDIT.player_Mod.lp[134], 256, 128);
+            EDIT.player_Mod.rawData[139] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[0], EDIT.player_Mod.rawData[139], 256, 128);
+            EDIT.player_Mod.rawData[141] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[1], EDIT.player_Mod.rawData[141], 256, 128);
+            EDIT.player_Mod.rawData[143] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[2], EDIT.player_Mod.rawData[143], 256, 128);
+            EDIT.player_Mod.rawData[134] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[3], EDIT.player_Mod.rawData[134], 256, 128);
             for (int i = 4; i < 12; i += 1)
             {
-                EDIT.player_Mod.lp[150] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[i], EDIT.player_Mod.lp[150], (int)Math.Pow(2, i - 3), (int)Math.Pow(2, i - 4));
+                EDIT.player_Mod.rawData[150] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[i], EDIT.player_Mod.rawData[150], (int)Math.Pow(2, i - 3), (int)Math.Pow(2, i - 4));
             }
-            EDIT.player_Mod.lp[152] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[12], EDIT.player_Mod.lp[152], 256, 128);
-            EDIT.player_Mod.lp[162] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[13], EDIT.player_Mod.lp[162], 2, 1);
-            EDIT.player_Mod.lp[157] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[14], EDIT.player_Mod.lp[157], 16, 8);
-            EDIT.player_Mod.lp[155] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[15], EDIT.player_Mod.lp[155], 8, 4);
-            EDIT.player_Mod.lp[153] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[16], EDIT.player_Mod.lp[153], 256, 128);
-            EDIT.player_Mod.lp[155] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[17], EDIT.player_Mod.lp[155], 256, 128);
+            EDIT.player_Mod.rawData[152] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[12], EDIT.player_Mod.rawData[152], 256, 128);
+            EDIT.player_Mod.rawData[162] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[13], EDIT.player_Mod.rawData[162], 2, 1);
+            EDIT.player_Mod.rawData[157] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[14], EDIT.player_Mod.rawData[157], 16, 8);
+            EDIT.player_Mod.rawData[155] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[15], EDIT.player_Mod.rawData[155], 8, 4);
+            EDIT.player_Mod.rawData[153] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[16], EDIT.player_Mod.rawData[153], 256, 128);
+            EDIT.player_Mod.rawData[155] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[17], EDIT.player_Mod.rawData[155], 256, 128);
             for (int i = 18; i < 20; i += 1)
             {
-                EDIT.player_Mod.lp[156] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[i], EDIT.player_Mod.lp[156], (int)Math.Pow(2, i - 17), (int)Math.Pow(2, i - 18));
+                EDIT.player_Mod.rawData[156] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[i], EDIT.player_Mod.rawData[156], (int)Math.Pow(2, i - 17), (int)Math.Pow(2, i - 18));
             }
-            EDIT.player_Mod.lp[157] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[20], EDIT.player_Mod.lp[157], 32, 16);
-            EDIT.player_Mod.lp[162] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[21], EDIT.player_Mod.lp[162], 32, 16);
-            EDIT.player_Mod.lp[151] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[22], EDIT.player_Mod.lp[151], 256, 128);
+            EDIT.player_Mod.rawData[157] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[20], EDIT.player_Mod.rawData[157], 32, 16);
+            EDIT.player_Mod.rawData[162] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[21], EDIT.player_Mod.rawData[162], 32, 16);
+            EDIT.player_Mod.rawData[151] = ByteGame.byteGame1(EDIT.player_Mod.sIndex[22], EDIT.player_Mod.rawData[151], 256, 128);
 
-            EDIT.player_Mod.lp[136] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[0], EDIT.player_Mod.lp[136], 256, 128);
-            EDIT.player_Mod.lp[137] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[1], EDIT.player_Mod.lp[137], 256, 128);
-            EDIT.player_Mod.lp[138] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[2], EDIT.player_Mod.lp[138], 256, 128);
-            EDIT.player_Mod.lp[140] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[3], EDIT.player_Mod.lp[140], 256, 128);
-            EDIT.player_Mod.lp[142] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[4], EDIT.player_Mod.lp[142], 256, 128);
-            EDIT.player_Mod.lp[144] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[5], EDIT.player_Mod.lp[144], 256, 128);
-            EDIT.player_Mod.lp[145] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[6], EDIT.player_Mod.lp[145], 256, 128);
-            EDIT.player_Mod.lp[146] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[7], EDIT.player_Mod.lp[146], 256, 128);
-            EDIT.player_Mod.lp[147] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[8], EDIT.player_Mod.lp[147], 256, 128);
-            EDIT.player_Mod.lp[135] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[9], EDIT.player_Mod.lp[135], 256, 128);
-            EDIT.player_Mod.lp[155] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[10], EDIT.player_Mod.lp[155], 4, 2);
+            EDIT.player_Mod.rawData[136] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[0], EDIT.player_Mod.rawData[136], 256, 128);
+            EDIT.player_Mod.rawData[137] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[1], EDIT.player_Mod.rawData[137], 256, 128);
+            EDIT.player_Mod.rawData[138] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[2], EDIT.player_Mod.rawData[138], 256, 128);
+            EDIT.player_Mod.rawData[140] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[3], EDIT.player_Mod.rawData[140], 256, 128);
+            EDIT.player_Mod.rawData[142] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[4], EDIT.player_Mod.rawData[142], 256, 128);
+            EDIT.player_Mod.rawData[144] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[5], EDIT.player_Mod.rawData[144], 256, 128);
+            EDIT.player_Mod.rawData[145] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[6], EDIT.player_Mod.rawData[145], 256, 128);
+            EDIT.player_Mod.rawData[146] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[7], EDIT.player_Mod.rawData[146], 256, 128);
+            EDIT.player_Mod.rawData[147] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[8], EDIT.player_Mod.rawData[147], 256, 128);
+            EDIT.player_Mod.rawData[135] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[9], EDIT.player_Mod.rawData[135], 256, 128);
+            EDIT.player_Mod.rawData[155] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[10], EDIT.player_Mod.rawData[155], 4, 2);
 
             BlockFileEditor.BLByte[1804119] = (byte)EDIT.player_Mod.headMode;
             BlockFileEditor.BLByte[1804120] = (byte)((EDIT.player_Mod.hairLink - 3704) % 256);
@@ -2245,8 +2245,8 @@ namespace PES2011
             BlockFileEditor.BLByte[1804123] = (byte)((EDIT.player_Mod.faceLink - 130) / 512 + BlockFileEditor.BLByte[1804123] / 4 * 4);
 
             BlockFileEditor.BLByte[1804176] = (byte)(BlockFileEditor.BLByte[1804176] / 128 * 128 + EDIT.player_Mod.height - 148);
-            EDIT.player_Mod.lp[164] = EDIT.player_Mod.weight % 2 * 128 + EDIT.player_Mod.lp[164] % 128;
-            EDIT.player_Mod.lp[165] = EDIT.player_Mod.weight / 2 + EDIT.player_Mod.lp[165] / 128 * 128;
+            EDIT.player_Mod.rawData[164] = EDIT.player_Mod.weight % 2 * 128 + EDIT.player_Mod.rawData[164] % 128;
+            EDIT.player_Mod.rawData[165] = EDIT.player_Mod.weight / 2 + EDIT.player_Mod.rawData[165] / 128 * 128;
 
             f.edit.CopyDataBetweenStructEDITPlayer(ref EDIT.player_Mod, ref BlockFileEditor.BLHost);
         }
