@@ -41,7 +41,7 @@ namespace Tests
             return path;
         }
 
-        string BL()
+        string BLSave()
         {
             byte[] b = new byte[BLSize];
             Saves.Put(b, 0x1B870E, "Hero");
@@ -241,7 +241,7 @@ namespace Tests
         public void BLHostAndSettingsAreWrittenBackWithTheChecksum()
         {
             FrmPES2011 f = Start(Edit());
-            string bl = BL();
+            string bl = BLSave();
             Dialogs.Answer(() => Dialogs.Call(f, "tsm打开BL存档_Click", null, EventArgs.Empty), bl);
             Assert.StartsWith("Hero", BlockFileEditor.BLHost.name);
             Assert.Equal(new[] { 1, 2, 3, 0 }, BlockFileEditor.Setting.BLTrainings.Take(4).ToArray());
@@ -285,7 +285,7 @@ namespace Tests
         public void MoneyOfAnotherTypeKeepsItsLastFourDigits()
         {
             FrmPES2011 f = Start(Edit());
-            string bl = BL();
+            string bl = BLSave();
             byte[] b = File.ReadAllBytes(bl);
             b[0x1898] = 1;
             File.WriteAllBytes(bl, b);

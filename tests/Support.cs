@@ -24,9 +24,14 @@ namespace Tests
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
+                // A dialog shown again (the same file dialog twice) counts as a new window.
+                seen.RemoveWhere(x => !x.Visible);
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
                 if (f == null) return;
                 seen.Add(f);
+                EventHandler hidden = null;
+                hidden = (o, a) => { if (!f.Visible) { seen.Remove(f); f.VisibleChanged -= hidden; } };
+                f.VisibleChanged += hidden;
                 object answer = queue.Count > 0 ? queue.Dequeue() : DialogResult.Cancel;
                 object owner = Get(f, "owner");
                 if (owner is FileDialog)

@@ -520,9 +520,14 @@ namespace PES2010
         //使用说明
         private void tsm使用说明_Click(object sender, EventArgs e)
         {
-            // Process.Start opens the file with its associated program and throws Win32Exception
-            // if the file is missing.
-            Process.Start(PES.debugParth + @"\readme.txt");
+            // Opens the file with its associated program. Mono's shell execute does not hand a
+            // document on to xdg-open, so under Unix xdg-open is started directly, on the path
+            // with its separators put right.
+            string readme = (PES.debugParth + @"\readme.txt").Replace('\\', Path.DirectorySeparatorChar);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + readme + "\"");
+            else
+                Process.Start(readme);
         }
 
         #endregion
