@@ -11,17 +11,10 @@ namespace Tests
     /// <summary>
     /// The 2010 module, driven through FrmPES2010's own handlers on saves the tests build.
     /// </summary>
-    public class Pes2010Tests : IDisposable
+    public class Pes2010Tests : ModuleTests
     {
         static readonly string Res = Path.Combine(Application.StartupPath, "KONAMI", "PES2010", "res");
         const int EditSize = 3163556, BLSize = 1851540;
-        readonly string dir = Saves.Temp();
-
-        public void Dispose()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
-            Directory.Delete(dir, true);
-        }
 
         /// <summary>Players 0..4 have ids 1001..1005 and names; team 0 (id 7) holds them.</summary>
         string Edit(string name = "EDIT.bin", string prefix = "Player")
@@ -76,11 +69,6 @@ namespace Tests
         static void View(FrmPES2010 f, string view)
         {
             Click(f, "tsmEDIT全体球员" + view + "_Click");
-        }
-
-        static void Select(ListView lvw, params int[] rows)
-        {
-            foreach (ListViewItem item in lvw.Items) item.Selected = rows.Contains(item.Index);
         }
 
         static string Name(int i)

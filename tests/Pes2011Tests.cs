@@ -10,17 +10,10 @@ namespace Tests
     /// <summary>
     /// The 2011 module, driven through FrmPES2011's own handlers on saves the tests build.
     /// </summary>
-    public class Pes2011Tests : IDisposable
+    public class Pes2011Tests : ModuleTests
     {
         static readonly string Res = Path.Combine(Application.StartupPath, "KONAMI", "PES2011", "res");
         const int EditSize = 3658832, BLSize = 0x29B000;
-        readonly string dir = Saves.Temp();
-
-        public void Dispose()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
-            Directory.Delete(dir, true);
-        }
 
         /// <summary>Players 0..4 have ids 1001..1005 and names; team 0 (id 7) holds them.</summary>
         string Edit(string name = "EDIT.bin", string prefix = "Player")
@@ -64,11 +57,6 @@ namespace Tests
         static void View(FrmPES2011 f, string view)
         {
             Dialogs.Call(f, "tsmEDIT全体球员" + view + "_Click", null, EventArgs.Empty);
-        }
-
-        static void Select(ListView lvw, params int[] rows)
-        {
-            foreach (ListViewItem item in lvw.Items) item.Selected = rows.Contains(item.Index);
         }
 
         [Fact]

@@ -177,6 +177,23 @@ namespace Tests
         }
     }
 
+    /// <summary>A module test's own folder for its saves; the windows it leaves are closed.</summary>
+    public abstract class ModuleTests : IDisposable
+    {
+        protected readonly string dir = Saves.Temp();
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        protected static void Select(ListView lvw, params int[] rows)
+        {
+            foreach (ListViewItem item in lvw.Items) item.Selected = rows.Contains(item.Index);
+        }
+    }
+
     /// <summary>Save files the tests build for themselves: zeros with a few players and teams.</summary>
     static class Saves
     {
