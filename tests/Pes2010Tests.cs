@@ -61,16 +61,6 @@ namespace Tests
             return f;
         }
 
-        static void Click(Form f, string handler)
-        {
-            Dialogs.Call(f, handler, null, EventArgs.Empty);
-        }
-
-        static void View(FrmPES2010 f, string view)
-        {
-            Click(f, "tsmEDIT全体球员" + view + "_Click");
-        }
-
         static string Name(int i)
         {
             return EDIT.player[i].name.TrimEnd('\0');

@@ -54,11 +54,6 @@ namespace Tests
             return f;
         }
 
-        static void View(FrmPES2011 f, string view)
-        {
-            Dialogs.Call(f, "tsmEDIT全体球员" + view + "_Click", null, EventArgs.Empty);
-        }
-
         [Fact]
         public void HostListsTheModuleAndOpensItOnTheLastSave()
         {
@@ -103,14 +98,14 @@ namespace Tests
             Assert.Equal(before, File.ReadAllBytes(edit + ".bak"));
             View(f, "能力");
             Select(f.lvwRight, 2);
-            Dialogs.Answer(() => Dialogs.Call(f, "tsmEDIT球员修改_Click", null, EventArgs.Empty), (Action<Form>)(m =>
+            Dialogs.Answer(() => Click(f, "tsmEDIT球员修改_Click"), (Action<Form>)(m =>
             {
                 Grid.Set(m, "00 攻击【Attack】", 88);
                 Grid.Set(m, "01 年龄【Age】", 60);
                 Grid.Ok(m);
             }));
             Assert.Equal("88", f.lvwRight.Items[2].SubItems[3].Text);
-            Dialogs.Call(f, "tsm保存EDIT存档_Click", null, EventArgs.Empty);
+            Click(f, "tsm保存EDIT存档_Click");
 
             byte[] after = File.ReadAllBytes(edit);
             int record = 416 + 228 * 2;
@@ -124,7 +119,7 @@ namespace Tests
             Assert.False(File.Exists(Path.Combine(Application.StartupPath, "EDIT")));
 
             string copy = Path.Combine(dir, "copy.bin");
-            Dialogs.Answer(() => Dialogs.Call(f, "tsm另存为EDIT存档_Click", null, EventArgs.Empty), copy);
+            Dialogs.Answer(() => Click(f, "tsm另存为EDIT存档_Click"), copy);
             Assert.Equal(after, File.ReadAllBytes(copy));
             Assert.Equal(copy, f.ofdEDIT.FileName);
             f.Close();
@@ -153,11 +148,11 @@ namespace Tests
                 Assert.Equal("1003", f.lvwRight.Items[2].SubItems[1].Text);
             }
 
-            Dialogs.Call(f, "tsbEDIT球队_Click", null, EventArgs.Empty);
+            Click(f, "tsbEDIT球队_Click");
             Assert.Equal(422, f.lvwLeft.Items.Count);
             Assert.StartsWith("Player Team", f.lvwLeft.Items[0].SubItems[2].Text);
             Select(f.lvwLeft, 0);
-            Dialogs.Call(f, "tsm球队球员_Click", null, EventArgs.Empty);
+            Click(f, "tsm球队球员_Click");
             Assert.Equal(32, f.lvwRight.Items.Count);
             Assert.StartsWith("Player4", f.lvwRight.Items[4].SubItems[2].Text);
             Assert.Equal(4, f.lvwRight.Items[4].Tag);
@@ -168,11 +163,11 @@ namespace Tests
         public void EditingSeveralTeamPlayersAndTheTeamNameWritesEachOfThem()
         {
             FrmPES2011 f = Start(Edit());
-            Dialogs.Call(f, "tsbEDIT球队_Click", null, EventArgs.Empty);
+            Click(f, "tsbEDIT球队_Click");
             Select(f.lvwLeft, 0);
-            Dialogs.Call(f, "tsm球队球员_Click", null, EventArgs.Empty);
+            Click(f, "tsm球队球员_Click");
             Select(f.lvwRight, 1, 3);
-            Dialogs.Answer(() => Dialogs.Call(f, "tsmEDIT球员修改_Click", null, EventArgs.Empty), (Action<Form>)(m =>
+            Dialogs.Answer(() => Click(f, "tsmEDIT球员修改_Click"), (Action<Form>)(m =>
             {
                 Grid.Set(m, "01 GK", 0);
                 Grid.Set(m, "00 攻击【Attack】", 120);
@@ -181,7 +176,7 @@ namespace Tests
             Assert.Equal(new[] { 99, 190, 99 }, new[] { 1, 2, 3 }.Select(i => EDIT.player[i].rawData[122]).ToArray());
 
             Select(f.lvwLeft, 0);
-            Dialogs.Answer(() => Dialogs.Call(f, "tsmEDIT修改队名_Click", null, EventArgs.Empty), (Action<Form>)(m =>
+            Dialogs.Answer(() => Click(f, "tsmEDIT修改队名_Click"), (Action<Form>)(m =>
             {
                 Grid.Set(m, "01 队名", "新队");
                 Grid.Ok(m);
@@ -197,7 +192,7 @@ namespace Tests
             FrmPES2011 f = Start(Edit());
             View(f, "能力");
             Select(f.lvwRight, 0, 4);
-            Dialogs.Answer(() => Dialogs.Call(f, "tsmEDIT球员加数_Click", null, EventArgs.Empty), (Action<Form>)(m =>
+            Dialogs.Answer(() => Click(f, "tsmEDIT球员加数_Click"), (Action<Form>)(m =>
             {
                 Grid.Set(m, "02 攻击", 37);
                 Grid.Ok(m);
@@ -215,7 +210,7 @@ namespace Tests
         {
             FrmPES2011 f = Start(Edit());
             string foreign = Edit("E.bin", "Eng"), chinese = Edit("C.bin", "中文");
-            Dialogs.Answer(() => Dialogs.Call(f, "tsbEDIT球员名翻译_Click", null, EventArgs.Empty), foreign, chinese);
+            Dialogs.Answer(() => Click(f, "tsbEDIT球员名翻译_Click"), foreign, chinese);
             Assert.Equal("edittranslation", PES.modifyType);
             Assert.Equal(422, f.lvwLeft.Items.Count);
             Assert.Equal(10158, f.lvwRight.Items.Count);
@@ -230,19 +225,19 @@ namespace Tests
         {
             FrmPES2011 f = Start(Edit());
             string bl = BLSave();
-            Dialogs.Answer(() => Dialogs.Call(f, "tsm打开BL存档_Click", null, EventArgs.Empty), bl);
+            Dialogs.Answer(() => Click(f, "tsm打开BL存档_Click"), bl);
             Assert.StartsWith("Hero", BlockFileEditor.BLHost.name);
             Assert.Equal(new[] { 1, 2, 3, 0 }, BlockFileEditor.Setting.BLTrainings.Take(4).ToArray());
             // A cancelled host dialog leaves the list mode as it was.
-            Dialogs.Answer(() => Dialogs.Call(f, "tsbBL主角_Click", null, EventArgs.Empty), (Action<Form>)(m => ((Button)m.CancelButton).PerformClick()));
+            Dialogs.Answer(() => Click(f, "tsbBL主角_Click"), (Action<Form>)(m => ((Button)m.CancelButton).PerformClick()));
             Assert.Equal("", PES.modifyType);
-            Dialogs.Answer(() => Dialogs.Call(f, "tsbBL主角_Click", null, EventArgs.Empty), (Action<Form>)(m =>
+            Dialogs.Answer(() => Click(f, "tsbBL主角_Click"), (Action<Form>)(m =>
             {
                 Grid.Set(m, "01 球员【Player Name】", "主角");
                 Grid.Set(m, "00 攻击【Attack】", 77);
                 Grid.Ok(m);
             }));
-            Dialogs.Answer(() => Dialogs.Call(f, "tsbBL设置_Click", null, EventArgs.Empty), (Action<Form>)(m =>
+            Dialogs.Answer(() => Click(f, "tsbBL设置_Click"), (Action<Form>)(m =>
             {
                 Grid.Set(m, "00 射门", 6);
                 Grid.Set(m, "08 位置", 5);
@@ -251,7 +246,7 @@ namespace Tests
             }));
             Assert.Equal("", PES.modifyType);
             string copy = Path.Combine(dir, "BL2.bin");
-            Dialogs.Answer(() => Dialogs.Call(f, "tsm另存为BL存档_Click", null, EventArgs.Empty), copy);
+            Dialogs.Answer(() => Click(f, "tsm另存为BL存档_Click"), copy);
 
             byte[] b = File.ReadAllBytes(copy);
             Assert.Equal("主角", System.Text.Encoding.UTF8.GetString(b, 0x1B870E, 6));
@@ -262,7 +257,7 @@ namespace Tests
             for (int i = 0x188; i < 0x18C; i++) zeroed[i] = 0;
             Assert.Equal(Saves.Crc(zeroed, 0x180), (uint)Saves.GetInt(b, 0x188, 4));
 
-            Dialogs.Answer(() => Dialogs.Call(f, "tsm打开BL存档_Click", null, EventArgs.Empty), copy);
+            Dialogs.Answer(() => Click(f, "tsm打开BL存档_Click"), copy);
             Assert.Equal(new[] { 6, 2, 3, 0, 0, 0, 0, 0, 0, 5 }, BlockFileEditor.Setting.BLTrainings);
             Assert.Equal(5000, BlockFileEditor.Setting.Money);
             Assert.Equal(77, BlockFileEditor.BLHost.attack);
@@ -277,9 +272,9 @@ namespace Tests
             byte[] b = File.ReadAllBytes(bl);
             b[0x1898] = 1;
             File.WriteAllBytes(bl, b);
-            Dialogs.Answer(() => Dialogs.Call(f, "tsm打开BL存档_Click", null, EventArgs.Empty), bl);
+            Dialogs.Answer(() => Click(f, "tsm打开BL存档_Click"), bl);
             Assert.Equal(1200, BlockFileEditor.Setting.Money);
-            Dialogs.Answer(() => Dialogs.Call(f, "tsbBL设置_Click", null, EventArgs.Empty), (Action<Form>)(m =>
+            Dialogs.Answer(() => Click(f, "tsbBL设置_Click"), (Action<Form>)(m =>
             {
                 Grid.Set(m, "00 金钱", 99);
                 Grid.Ok(m);
@@ -292,7 +287,7 @@ namespace Tests
         public void ReadmeAndTheBarTogglesWork()
         {
             FrmPES2011 f = Start(Edit());
-            Assert.Equal(Path.Combine(Res, "readme.txt"), FakeXdgOpen.Opened(() => Dialogs.Call(f, "tsm使用说明_Click", null, EventArgs.Empty)));
+            Assert.Equal(Path.Combine(Res, "readme.txt"), FakeXdgOpen.Opened(() => Click(f, "tsm使用说明_Click")));
             foreach (var pair in new[] { Tuple.Create("tsm状态栏", "sts"), Tuple.Create("tsmEDIT工具栏", "tlsEDIT"), Tuple.Create("tsmBL工具栏", "tlsBL") })
             {
                 Dialogs.Get<ToolStripMenuItem>(f, pair.Item1).PerformClick();

@@ -152,11 +152,6 @@ namespace Tests
             ((Button)fmod.AcceptButton).PerformClick();
         }
 
-        public static string[] Labels(Form fmod)
-        {
-            return All(Root(fmod.Controls.OfType<PropertyGrid>().First())).Where(g => g.GridItemType == GridItemType.Property).Select(g => g.Label).ToArray();
-        }
-
         static GridItem Root(PropertyGrid grid)
         {
             GridItem item = grid.SelectedGridItem;
@@ -186,6 +181,18 @@ namespace Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
             Directory.Delete(dir, true);
+        }
+
+        /// <summary>Runs a menu or button handler of the form.</summary>
+        protected static void Click(Form f, string handler)
+        {
+            Dialogs.Call(f, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>Opens one of the six all-players views.</summary>
+        protected static void View(Form f, string view)
+        {
+            Click(f, "tsmEDIT全体球员" + view + "_Click");
         }
 
         protected static void Select(ListView lvw, params int[] rows)
