@@ -167,6 +167,33 @@ namespace Tests
         }
 
         [Fact]
+        public void ADocumentOpensAssociatedADeleteSelectsTheParentAndOpeningAModuleSavesTheToolbox()
+        {
+            string notes = Path.Combine(temp, "notes.txt");
+            File.WriteAllText(notes, "");
+            MDIParent1 f = Start();
+            Select(f, Toolbox(f));
+            Dialogs.Answer(() => Dialogs.Call(f, "tsm添加文件_Click", null, EventArgs.Empty), notes);
+            Select(f, Toolbox(f).Nodes["notes.txt"]);
+            Assert.Equal(notes, FakeXdgOpen.Opened(() => Dialogs.Call(f, "tsm打开文件_Click", null, EventArgs.Empty)));
+
+            Select(f, Toolbox(f));
+            Dialogs.Call(f, "tsm新建文件夹_Click", null, EventArgs.Empty);
+            Select(f, Toolbox(f).Nodes["新建文件夹"]);
+            Dialogs.Call(f, "tsm删除_Click", null, EventArgs.Empty);
+            Assert.Same(Toolbox(f), Tree(f).SelectedNode);
+            Assert.False(Enabled(f, "tsm删除"));
+            Dialogs.Call(f, "tsm新建文件夹_Click", null, EventArgs.Empty);
+
+            // The module's question for its save is cancelled; the new folder is saved all the same.
+            Saves.Settings(Path.Combine(Application.StartupPath, "KONAMI", "PES2011", "res"), "", "0", "", "0", "0", "0");
+            Tree(f).SelectedNode = Tree(f).Nodes["KONAMI"].Nodes["PES2011"];
+            Dialogs.Answer(() => Dialogs.Call(f, "treeView1_NodeMouseDoubleClick", null, null), DialogResult.OK, null);
+            Assert.Contains("新建文件夹", File.ReadAllText(Xml));
+            f.Close();
+        }
+
+        [Fact]
         public void MenuItemsAreEnabledOnlyWhereTheSelectionAllowsThem()
         {
             string tool = Tool("menu.sh");
@@ -185,6 +212,7 @@ namespace Tests
             Assert.True(Tree(f).LabelEdit);
 
             Dialogs.Call(f, "tsm剪切_Click", null, EventArgs.Empty);
+            Assert.Same(Toolbox(f), Tree(f).SelectedNode);
             Select(f, Toolbox(f).Nodes["夹"]);
             Assert.Equal("0111111", state());
             Dialogs.Call(f, "tsm删除_Click", null, EventArgs.Empty);

@@ -104,7 +104,10 @@ namespace bellera
                         // "/tools/a.exe" runs with working directory "/tools".
                         ps.StartInfo.FileName = strTag;
                         ps.StartInfo.WorkingDirectory = Path.GetDirectoryName(strTag);
-                        ps.Start();
+                        // A document that Mono cannot start as a program (Access denied) opens
+                        // with its associated program instead.
+                        try { ps.Start(); }
+                        catch (Win32Exception) { OpenAssociated(strTag); }
                     }
                     else
                     {
@@ -125,9 +128,11 @@ namespace bellera
                     form.Text = form.Text + " - " + childFormNumber++;
                     MethodInfo method = ab.GetType(tvw1.SelectedNode.Name + ".Frm" + tvw1.SelectedNode.Name).GetMethod("Show", Type.EmptyTypes);
                     object objShow = method.Invoke(form, null);
-                    // Opening a module hides the tree and unchecks the menu item to match.
+                    // Opening a module hides the tree and unchecks the menu item to match, and
+                    // saves the toolbox as hiding the tree from the menu does.
                     子修改器ToolStripMenuItem.Checked = false;
                     tvw1.Visible = false;
+                    WriteXml();
                 }
             }
         }
@@ -469,7 +474,11 @@ namespace bellera
 
         private void tsm删除_Click(object sender, EventArgs e)
         {
+            // Under Mono, removing a last child leaves no node selected and AfterSelect does not
+            // run, so the parent is selected to set the menu for it.
+            TreeNode parent = tvw1.SelectedNode.Parent;
             tvw1.SelectedNode.Remove();
+            if (tvw1.SelectedNode == null) tvw1.SelectedNode = parent;
         }
 
         private void tsm打开文件_Click(object sender, EventArgs e)
@@ -487,7 +496,10 @@ namespace bellera
             // Cut keeps a detached clone and removes the original. Only one node can wait for
             // paste; a second cut replaces the first.
             tnPaste = tvw1.SelectedNode.Clone() as TreeNode;
+            // The parent is selected when nothing is, as after 删除.
+            TreeNode parent = tvw1.SelectedNode.Parent;
             tvw1.SelectedNode.Remove();
+            if (tvw1.SelectedNode == null) tvw1.SelectedNode = parent;
         }
 
         private void tsm粘贴_Click(object sender, EventArgs e)
