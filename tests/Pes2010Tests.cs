@@ -16,7 +16,10 @@ namespace Tests
         static readonly string Res = Path.Combine(Application.StartupPath, "KONAMI", "PES2010", "res");
         const int EditSize = 3163556, BLSize = 1851540;
 
-        /// <summary>Players 0..4 have ids 1001..1005 and names; team 0 (id 7) holds them.</summary>
+        /// <summary>
+        /// Players 0..4 have ids 1001..1005 and names; team 0 (id 7, TMA) holds them, team 1 (id 8,
+        /// MVD) holds 1004 and 1005.
+        /// </summary>
         string Edit(string name = "EDIT.bin", string prefix = "Player")
         {
             byte[] b = new byte[EditSize];
@@ -30,6 +33,10 @@ namespace Tests
             Saves.PutInt(b, 1795616, 7, 2);
             Saves.Put(b, 2774816, prefix + " Team");
             Saves.Put(b, 2775936, "TMA");
+            Saves.PutInt(b, 1795616 + 164, 8, 2);
+            Saves.PutInt(b, 1795620 + 164, 1004, 4);
+            Saves.PutInt(b, 1795624 + 164, 1005, 4);
+            Saves.Put(b, 2775936 + 1140, "MVD");
             string path = Path.Combine(dir, name);
             File.WriteAllBytes(path, b);
             return path;
@@ -41,6 +48,7 @@ namespace Tests
             byte[] b = new byte[BLSize];
             Saves.PutInt(b, 0x3008, 2001, 4);
             b[0x3008 + 118] = 40;
+            b[0x3008 + 122] = 128;
             Array.Copy(Encoding.Unicode.GetBytes("主角"), 0, b, 0x166698, 4);
             Saves.Put(b, 0x1666b8, "HOST");
             for (int k = 0; k < 6; k++) b[0xfbb3c + k] = (byte)k;
@@ -177,7 +185,8 @@ namespace Tests
         [Fact]
         public void EditingSeveralPlayersWritesOnlyTheChangedFieldsToEach()
         {
-            FrmPES2010 f = Start(Edit());
+            string edit = Edit();
+            FrmPES2010 f = Start(edit);
             Click(f, "tsbEDIT球队_Click");
             Select(f.lvwLeft, 0);
             Click(f, "tsm球队球员_Click");
@@ -186,22 +195,37 @@ namespace Tests
             {
                 Grid.Set(m, "01 GK", 0);
                 Grid.Set(m, "00 攻击【Attack】", 120);
+                Grid.Set(m, "05 DMF", 1);
                 Grid.Ok(m);
             }));
             Assert.Equal(new[] { 99, 190, 99 }, new[] { 1, 2, 3 }.Select(i => EDIT.player[i].lp[118]).ToArray());
             Assert.Equal("Player3", Name(3));
             Assert.Equal(1004, EDIT.player[3].id);
 
-            Select(f.lvwLeft, 0);
+            // A name-only rename of two teams keeps each one's abbreviation; a new one goes to both.
+            Func<string> abbreviations = () => Encoding.UTF8.GetString(EDIT.EDITByte, 2775936, 3) + Encoding.UTF8.GetString(EDIT.EDITByte, 2775936 + 1140, 3);
+            Select(f.lvwLeft, 0, 1);
             Dialogs.Answer(() => Click(f, "tsmEDIT修改队名_Click"), (Action<Form>)(m =>
             {
                 Grid.Set(m, "01 队名", "新队");
+                Grid.Ok(m);
+            }));
+            Assert.Equal("新队", Encoding.UTF8.GetString(EDIT.EDITByte, 2774816 + 1140 + 69 * 15, 6));
+            Assert.Equal("TMAMVD", abbreviations());
+            Select(f.lvwLeft, 0, 1);
+            Dialogs.Answer(() => Click(f, "tsmEDIT修改队名_Click"), (Action<Form>)(m =>
+            {
                 Grid.Set(m, "02 缩写", "NEW");
                 Grid.Ok(m);
             }));
-            Assert.Equal("新队", Encoding.UTF8.GetString(EDIT.EDITByte, 2774816 + 69 * 15, 6));
-            Assert.Equal("NEW", Encoding.UTF8.GetString(EDIT.EDITByte, 2775936, 3));
+            Assert.Equal("NEWNEW", abbreviations());
             Assert.StartsWith("新队", f.lvwLeft.Items[0].SubItems[2].Text);
+
+            // The DMF flag is read back as DMF, not WB.
+            Click(f, "tsm保存EDIT存档_Click");
+            f.Close();
+            f = Start(edit);
+            Assert.Equal(new[] { 1, 0 }, new[] { EDIT.player[3].dmf, EDIT.player[3].wb });
             f.Close();
         }
 
@@ -214,11 +238,15 @@ namespace Tests
             Dialogs.Answer(() => Click(f, "tsmEDIT球员加数_Click"), (Action<Form>)(m =>
             {
                 Grid.Set(m, "02 攻击", 37);
+                Grid.Set(m, "31 身高", 70);
+                Grid.Set(m, "32 体重", 110);
                 Grid.Ok(m);
             }));
             Assert.Equal(97, EDIT.player[0].attack);
             Assert.Equal(99, EDIT.player[4].attack);
             Assert.Equal(128 + 99, EDIT.player[4].lp[118]);
+            // Height stops at 211 (148 + 63) and weight at 127, within their bits.
+            Assert.Equal(new[] { 63, 127 }, new[] { EDIT.player[4].lp[160], EDIT.player[4].lp[161] });
             Assert.Equal(61, EDIT.player[1].attack);
             Assert.Equal("editallplayers", PES.modifyType);
             f.Close();
@@ -256,6 +284,22 @@ namespace Tests
         }
 
         [Fact]
+        public void CopyAndPasteInATeamsPlayerListActOnThatTeam()
+        {
+            FrmPES2010 f = Start(Edit());
+            Click(f, "tsbEDIT球队_Click");
+            Select(f.lvwLeft, 1);
+            Click(f, "tsm球队球员_Click");
+            Select(f.lvwRight, 0);
+            Click(f, "tsm复制_Click");
+            Select(f.lvwRight, 1);
+            Click(f, "tsm粘贴_Click");
+            Assert.Equal(new[] { "Player1", "Player3", "Player3" }, new[] { Name(1), Name(3), Name(4) });
+            Assert.Equal(1005, EDIT.player[4].id);
+            f.Close();
+        }
+
+        [Fact]
         public void SelectAllSearchOptionsBarsAndReadmeWork()
         {
             FrmPES2010 f = Start(Edit());
@@ -264,8 +308,17 @@ namespace Tests
             f.lvwRight.Focus();
             Click(f, "tsm全选_Click");
             Assert.Equal(8159, f.lvwRight.SelectedItems.Count);
+            // Editing them all rebuilds the list once, with the new value.
+            Dialogs.Answer(() => Click(f, "tsmEDIT球员修改_Click"), (Action<Form>)(m =>
+            {
+                Grid.Set(m, "04 成长曲线【Grow】", 7);
+                Grid.Ok(m);
+            }));
+            Assert.Equal(8159, f.lvwRight.Items.Count);
+            Assert.Equal("7", f.lvwRight.Items[8158].SubItems[7].Text);
 
             Select(f.lvwRight, 0);
+            f.lvwRight.Focus();
             ToolStripMenuItem search = Dialogs.Get<ToolStripMenuItem>(f, "tsm搜索");
             string[] notFound = null;
             Dialogs.Answer(() => Click(f, "tsm搜索_Click"), (Action<Form>)(s =>
@@ -320,6 +373,7 @@ namespace Tests
         public void TranslatedNamesAreComparedExportedAndImportedIntoTheSave()
         {
             FrmPES2010 f = Start(Edit());
+            PES.mySetting.isListviewColumnAutoWidth = "1";
             string foreign = Edit("E.bin"), chinese = Edit("C.bin", "中文");
             Dialogs.Answer(() => Click(f, "tsbEDIT球员名翻译_Click"), foreign, chinese);
             Assert.Equal(8159, f.lvwRight.Items.Count);
@@ -348,6 +402,7 @@ namespace Tests
             Dialogs.Answer(() => Click(f, "tsm打开BL存档_Click"), bl);
             Assert.StartsWith("主角", BL.BLHost.name);
             Assert.Equal(40, BL.BLHost.attack);
+            Assert.Equal(new[] { 1, 0 }, new[] { BL.BLHost.dmf, BL.BLHost.wb });
 
             Dialogs.Answer(() => Click(f, "tsbBL主角_Click"), (Action<Form>)(m =>
             {
@@ -360,6 +415,9 @@ namespace Tests
             Assert.StartsWith("Player Team", f.lvwLeft.Items[0].SubItems[2].Text);
             Select(f.lvwLeft, 0);
             Click(f, "tsmBL球队成员_Click");
+            // A cancelled settings dialog leaves the list mode as it was.
+            Dialogs.Answer(() => Click(f, "tsbBL设置_Click"), (Action<Form>)(m => ((Button)m.CancelButton).PerformClick()));
+            Assert.Equal("blteamplayer", PES.modifyType);
             Assert.Equal(32, f.lvwRight.Items.Count);
             Assert.Equal(new[] { "Player0", "Player1", "新主角" }, Enumerable.Range(0, 3).Select(i => f.lvwRight.Items[i].SubItems[2].Text.TrimEnd('\0')).ToArray());
             Select(f.lvwRight, 1);
@@ -384,6 +442,7 @@ namespace Tests
             byte[] b = File.ReadAllBytes(copy);
             Assert.Equal("新主角", Encoding.Unicode.GetString(b, 0x166698, 6));
             Assert.Equal(77, b[0x3008 + 118] % 128);
+            Assert.Equal(128, b[0x3008 + 122] & 128);
             Assert.Equal(new byte[] { 0, 1, 2, 3, 4, 6 }, b.Skip(0xfbb3c).Take(6).ToArray());
             byte[] zeroed = (byte[])b.Clone();
             for (int i = 0x188; i < 0x18C; i++) zeroed[i] = 0;

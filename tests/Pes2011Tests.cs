@@ -15,7 +15,7 @@ namespace Tests
         static readonly string Res = Path.Combine(Application.StartupPath, "KONAMI", "PES2011", "res");
         const int EditSize = 3658832, BLSize = 0x29B000;
 
-        /// <summary>Players 0..4 have ids 1001..1005 and names; team 0 (id 7) holds them.</summary>
+        /// <summary>Players 0..4 have ids 1001..1005 and names; team 0 (id 7, TMA) holds them; team 1 is MVD.</summary>
         string Edit(string name = "EDIT.bin", string prefix = "Player")
         {
             byte[] b = new byte[EditSize];
@@ -29,6 +29,7 @@ namespace Tests
             Saves.PutInt(b, 2608896, 7, 2);
             Saves.Put(b, 2608898, prefix + " Team");
             Saves.Put(b, 2610266, "TMA");
+            Saves.Put(b, 2610266 + 2488, "MVD");
             string path = Path.Combine(dir, name);
             File.WriteAllBytes(path, b);
             return path;
@@ -175,7 +176,9 @@ namespace Tests
             }));
             Assert.Equal(new[] { 99, 190, 99 }, new[] { 1, 2, 3 }.Select(i => EDIT.player[i].rawData[122]).ToArray());
 
-            Select(f.lvwLeft, 0);
+            // A name-only rename of two teams keeps each one's abbreviation; a new one goes to both.
+            Func<string> abbreviations = () => System.Text.Encoding.UTF8.GetString(EDIT.EDITByte, 2610266, 3) + System.Text.Encoding.UTF8.GetString(EDIT.EDITByte, 2610266 + 2488, 3);
+            Select(f.lvwLeft, 0, 1);
             Dialogs.Answer(() => Click(f, "tsmEDIT修改队名_Click"), (Action<Form>)(m =>
             {
                 Grid.Set(m, "01 队名", "新队");
@@ -183,6 +186,14 @@ namespace Tests
             }));
             Assert.Equal("新队", System.Text.Encoding.UTF8.GetString(EDIT.EDITByte, 2608898 + 72 * 5, 6));
             Assert.StartsWith("新队", f.lvwLeft.Items[0].SubItems[2].Text);
+            Assert.Equal("TMAMVD", abbreviations());
+            Select(f.lvwLeft, 0, 1);
+            Dialogs.Answer(() => Click(f, "tsmEDIT修改队名_Click"), (Action<Form>)(m =>
+            {
+                Grid.Set(m, "02 缩写", "NEW");
+                Grid.Ok(m);
+            }));
+            Assert.Equal("NEWNEW", abbreviations());
             f.Close();
         }
 
@@ -209,6 +220,7 @@ namespace Tests
         public void TranslationViewPairsTheForeignAndTheChineseNames()
         {
             FrmPES2011 f = Start(Edit());
+            PES.mySetting.isListviewColumnAutoWidth = "1";
             string foreign = Edit("E.bin", "Eng"), chinese = Edit("C.bin", "中文");
             Dialogs.Answer(() => Click(f, "tsbEDIT球员名翻译_Click"), foreign, chinese);
             Assert.Equal("edittranslation", PES.modifyType);
@@ -228,8 +240,9 @@ namespace Tests
             Dialogs.Answer(() => Click(f, "tsm打开BL存档_Click"), bl);
             Assert.StartsWith("Hero", BlockFileEditor.BLHost.name);
             Assert.Equal(new[] { 1, 2, 3, 0 }, BlockFileEditor.Setting.BLTrainings.Take(4).ToArray());
-            // A cancelled host dialog leaves the list mode as it was.
+            // A cancelled host or settings dialog leaves the list mode as it was.
             Dialogs.Answer(() => Click(f, "tsbBL主角_Click"), (Action<Form>)(m => ((Button)m.CancelButton).PerformClick()));
+            Dialogs.Answer(() => Click(f, "tsbBL设置_Click"), (Action<Form>)(m => ((Button)m.CancelButton).PerformClick()));
             Assert.Equal("", PES.modifyType);
             Dialogs.Answer(() => Click(f, "tsbBL主角_Click"), (Action<Form>)(m =>
             {

@@ -87,8 +87,8 @@ namespace PES2010
             BLHost.cwp = BLHost.lp[119] / 128;
             BLHost.cb = BLHost.lp[120] / 128;
             BLHost.sb = BLHost.lp[121] / 128;
-            BLHost.wb = BLHost.lp[122] / 128;
-            BLHost.dmf = BLHost.lp[123] / 128;
+            BLHost.dmf = BLHost.lp[122] / 128;
+            BLHost.wb = BLHost.lp[123] / 128;
             BLHost.cmf = BLHost.lp[124] / 128;
             BLHost.smf = BLHost.lp[125] / 128;
             BLHost.amf = BLHost.lp[126] / 128;

@@ -246,8 +246,8 @@ namespace PES2010
 				player[i].cwp = player[i].lp[119] / 128;
 				player[i].cb = player[i].lp[120] / 128;
 				player[i].sb = player[i].lp[121] / 128;
-				player[i].wb = player[i].lp[122] / 128;
-				player[i].dmf = player[i].lp[123] / 128;
+				player[i].dmf = player[i].lp[122] / 128;
+				player[i].wb = player[i].lp[123] / 128;
 				player[i].cmf = player[i].lp[124] / 128;
 				player[i].smf = player[i].lp[125] / 128;
 				player[i].amf = player[i].lp[126] / 128;
@@ -358,7 +358,7 @@ namespace PES2010
 				player[i].faceLink = player[i].lp[166] + player[i].lp[167] * 256 + 258;
 				player[i].hairLink = player[i].lp[164] + player[i].lp[165] * 256 + 3832;
 				// The low 6 bits of byte 160 are an offset from 148, giving 148..211, which is the
-				// lower range the height setter accepts.
+				// range the height setter accepts.
 				player[i].height = player[i].lp[160] % 64 + 148;
 				player[i].weight = player[i].lp[161] % 128;
 			}
@@ -859,9 +859,15 @@ namespace PES2010
         {
             if (lvw.SelectedItems.Count * lvw.Columns.Count > 10000)
             {
-                // The rebuild reuses the current item count. In team modes that count should equal
-                // the team's 32 slots.
-                RefreshUnFixedOfListview(lvw, lvw.Items.Count);
+                // The list and its columns are cleared and rebuilt with the current item count,
+                // inside BeginUpdate as the first listing is. In team modes that count should
+                // equal the team's 32 slots.
+                int count = lvw.Items.Count;
+                lvw.BeginUpdate();
+                lvw.Clear();
+                RefreshFixedOfListview(lvw);
+                RefreshUnFixedOfListview(lvw, count);
+                lvw.EndUpdate();
             }
             else
             {
@@ -1875,7 +1881,7 @@ namespace PES2010
                 get { return height0; }
                 set
                 {
-                    height0 = value < 148 ? 148 : (value > 211 ? 220 : value);
+                    height0 = value < 148 ? 148 : (value > 211 ? 211 : value);
                 }
             }
             int weight0;
@@ -1884,7 +1890,7 @@ namespace PES2010
                 get { return weight0; }
                 set
                 { 
-                    weight0 = value < 30 ? 30 : (value > 127 ? 129 : value);
+                    weight0 = value < 30 ? 30 : (value > 127 ? 127 : value);
                 }
             }
 

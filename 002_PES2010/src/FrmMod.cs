@@ -121,9 +121,12 @@ namespace PES2010
             // edits values instead of adding to them.
             if (PES.modifyType.Contains("add"))
                 PES.modifyType = PES.modifyType.Remove(PES.modifyType.IndexOf("add"));
-            // A "blhost" prefix still there (the dialog was cancelled) is stripped, 6 characters.
+            // A "blhost" or "blsetting" prefix still there (the dialog was cancelled) is stripped,
+            // 6 or 9 characters.
             if (PES.modifyType.Contains("blhost"))
                 PES.modifyType = PES.modifyType.Remove(0, 6);
+            if (PES.modifyType.Contains("blsetting"))
+                PES.modifyType = PES.modifyType.Remove(0, 9);
         }
 
         /// <summary>
@@ -2012,7 +2015,7 @@ namespace PES2010
             }
 
             //球队缩写
-            if (EDIT.Team_Mod.Abbreviate != null)
+            if (EDIT.Team_B.Abbreviate != null)
             {
                 // The abbreviation is 3 bytes at offset 2775936 + 1140 × team, which is 1120 bytes
                 // into the same team record. The encoded abbreviation must provide at least 3

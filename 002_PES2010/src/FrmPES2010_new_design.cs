@@ -229,15 +229,15 @@ namespace PES2010
                     }
                 }
 
-                // useRowLeft is swapped for a one-element array only while RefreshUseRowRight and
-                // RefreshUseRow run, then restored from the clone, so the left list's row set
-                // survives the copy. When it was null it becomes an empty array and stays that
+                // useRowLeft is cut to its first element, the team whose players are shown, only
+                // while RefreshUseRowRight and RefreshUseRow run, then restored from the clone, so
+                // the left list's row set survives the copy. When it was null it becomes an empty array and stays that
                 // way.
                 if (PES.useRowLeft != null)
                 {
                     int[] temp = (int[])PES.useRowLeft.Clone();
 
-                    PES.useRowLeft = new int[1];
+                    Array.Resize(ref PES.useRowLeft, 1);
                     pes.RefreshUseRowRight();
                     pes.RefreshUseRow();
 
@@ -364,7 +364,7 @@ namespace PES2010
                 {
                     int[] temp = (int[])PES.useRowLeft.Clone();
 
-                    PES.useRowLeft = new int[1];
+                    Array.Resize(ref PES.useRowLeft, 1);
                     pes.RefreshUseRowRight();
                     pes.RefreshUseRow();
 
@@ -892,7 +892,7 @@ namespace PES2010
             lvwLeft.BeginUpdate();
             lvwRight.BeginUpdate();
             edit.RefreshFixedOfListview(null);
-            edit.RefreshUnFixedOfListview(null, 0);
+            edit.RefreshUnFixedOfListview(lvwRight, 0);
             lvwLeft.EndUpdate();
             lvwRight.EndUpdate();
             lvwLeft.ContextMenuStrip = cmsTranslationTeam;
@@ -1070,9 +1070,8 @@ namespace PES2010
 
         private void tsbBL主角_Click(object sender, EventArgs e)
         {
-            // The previous mode is kept as a suffix, so "editteam" becomes "blhosteditteam", and
-            // each further click prepends again. None of these values pass the copy and paste
-            // checks.
+            // The previous mode is kept as a suffix, so "editteam" becomes "blhosteditteam", until
+            // FrmMod strips the prefix again. None of these values pass the copy and paste checks.
             PES.modifyType = "blhost" + PES.modifyType;
             fmod = new FrmMod(this);
             bl.GoToMod_BLHost();

@@ -365,7 +365,7 @@ namespace PES2011
             lvwLeft.BeginUpdate();
             lvwRight.BeginUpdate();
             edit.RefreshFixedOfListview(null);
-            edit.RefreshUnFixedOfListview(null, 0);
+            edit.RefreshUnFixedOfListview(lvwRight, 0);
             lvwLeft.EndUpdate();
             lvwRight.EndUpdate();
         }

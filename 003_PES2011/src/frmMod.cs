@@ -45,6 +45,12 @@ namespace PES2011
             {
                 PES.modifyType = PES.modifyType.Remove(0, 6);
             }
+
+            //有此字符串时，移除开头的blsetting
+            if (PES.modifyType.Contains("blsetting"))
+            {
+                PES.modifyType = PES.modifyType.Remove(0, 9);
+            }
             
         }
 
@@ -2042,7 +2048,7 @@ namespace PES2011
                 }
             }
 
-            if (EDIT.Team_Mod.Abbreviate != null)
+            if (EDIT.Team_B.Abbreviate != null)
             {
                 EDIT.Team_Mod.AbbreviateByte = Encoding.UTF8.GetBytes(EDIT.Team_Mod.Abbreviate);
 
