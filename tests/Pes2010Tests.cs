@@ -204,20 +204,10 @@ namespace Tests
 
             // A name-only rename of two teams keeps each one's abbreviation; a new one goes to both.
             Func<string> abbreviations = () => Encoding.UTF8.GetString(EDIT.EDITByte, 2775936, 3) + Encoding.UTF8.GetString(EDIT.EDITByte, 2775936 + 1140, 3);
-            Select(f.lvwLeft, 0, 1);
-            Dialogs.Answer(() => Click(f, "tsmEDIT修改队名_Click"), (Action<Form>)(m =>
-            {
-                Grid.Set(m, "01 队名", "新队");
-                Grid.Ok(m);
-            }));
+            RenameTeams0And1(f, "01 队名", "新队");
             Assert.Equal("新队", Encoding.UTF8.GetString(EDIT.EDITByte, 2774816 + 1140 + 69 * 15, 6));
             Assert.Equal("TMAMVD", abbreviations());
-            Select(f.lvwLeft, 0, 1);
-            Dialogs.Answer(() => Click(f, "tsmEDIT修改队名_Click"), (Action<Form>)(m =>
-            {
-                Grid.Set(m, "02 缩写", "NEW");
-                Grid.Ok(m);
-            }));
+            RenameTeams0And1(f, "02 缩写", "NEW");
             Assert.Equal("NEWNEW", abbreviations());
             Assert.StartsWith("新队", f.lvwLeft.Items[0].SubItems[2].Text);
 

@@ -178,21 +178,11 @@ namespace Tests
 
             // A name-only rename of two teams keeps each one's abbreviation; a new one goes to both.
             Func<string> abbreviations = () => System.Text.Encoding.UTF8.GetString(EDIT.EDITByte, 2610266, 3) + System.Text.Encoding.UTF8.GetString(EDIT.EDITByte, 2610266 + 2488, 3);
-            Select(f.lvwLeft, 0, 1);
-            Dialogs.Answer(() => Click(f, "tsmEDIT修改队名_Click"), (Action<Form>)(m =>
-            {
-                Grid.Set(m, "01 队名", "新队");
-                Grid.Ok(m);
-            }));
+            RenameTeams0And1(f, "01 队名", "新队");
             Assert.Equal("新队", System.Text.Encoding.UTF8.GetString(EDIT.EDITByte, 2608898 + 72 * 5, 6));
             Assert.StartsWith("新队", f.lvwLeft.Items[0].SubItems[2].Text);
             Assert.Equal("TMAMVD", abbreviations());
-            Select(f.lvwLeft, 0, 1);
-            Dialogs.Answer(() => Click(f, "tsmEDIT修改队名_Click"), (Action<Form>)(m =>
-            {
-                Grid.Set(m, "02 缩写", "NEW");
-                Grid.Ok(m);
-            }));
+            RenameTeams0And1(f, "02 缩写", "NEW");
             Assert.Equal("NEWNEW", abbreviations());
             f.Close();
         }

@@ -199,6 +199,17 @@ namespace Tests
         {
             foreach (ListViewItem item in lvw.Items) item.Selected = rows.Contains(item.Index);
         }
+
+        /// <summary>Selects teams 0 and 1 and sets one row of the 修改队名 grid for both.</summary>
+        protected static void RenameTeams0And1(Form f, string label, string value)
+        {
+            Select(Dialogs.Get<ListView>(f, "lvwLeft"), 0, 1);
+            Dialogs.Answer(() => Click(f, "tsmEDIT修改队名_Click"), (Action<Form>)(m =>
+            {
+                Grid.Set(m, label, value);
+                Grid.Ok(m);
+            }));
+        }
     }
 
     /// <summary>Save files the tests build for themselves: zeros with a few players and teams.</summary>

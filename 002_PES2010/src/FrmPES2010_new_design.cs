@@ -231,8 +231,8 @@ namespace PES2010
 
                 // useRowLeft is cut to its first element, the team whose players are shown, only
                 // while RefreshUseRowRight and RefreshUseRow run, then restored from the clone, so
-                // the left list's row set survives the copy. When it was null it becomes an empty array and stays that
-                // way.
+                // the left list's row set survives the copy. When it was null it becomes an empty
+                // array and stays that way.
                 if (PES.useRowLeft != null)
                 {
                     int[] temp = (int[])PES.useRowLeft.Clone();
