@@ -49,6 +49,7 @@ namespace Tests
             Saves.PutInt(b, 0x3008, 2001, 4);
             b[0x3008 + 118] = 40;
             b[0x3008 + 122] = 128;
+            b[0x3008 + 151] = 128;
             Array.Copy(Encoding.Unicode.GetBytes("主角"), 0, b, 0x166698, 4);
             Saves.Put(b, 0x1666b8, "HOST");
             for (int k = 0; k < 6; k++) b[0xfbb3c + k] = (byte)k;
@@ -356,6 +357,17 @@ namespace Tests
             Assert.StartsWith("序号\tID\t球员\t发音", lines[0]);
             Assert.StartsWith("2\t1003\tPlayer2", lines[3]);
             Assert.Equal(lines[0].Split('\t').Length, lines[3].Split('\t').Length);
+
+            // A team's list exports the players it shows.
+            Click(f, "tsbEDIT球队_Click");
+            Select(f.lvwLeft, 1);
+            Click(f, "tsm球队球员_Click");
+            Select(f.lvwRight, 0);
+            table = Path.Combine(dir, "team.txt");
+            Dialogs.Answer(() => Click(f, "tsmEDIT导出_Click"), table);
+            lines = File.ReadAllLines(table, Encoding.Unicode);
+            Assert.Equal(33, lines.Length);
+            Assert.StartsWith("1\t1005\tPlayer4", lines[2]);
             f.Close();
         }
 
@@ -433,6 +445,8 @@ namespace Tests
             Assert.Equal("新主角", Encoding.Unicode.GetString(b, 0x166698, 6));
             Assert.Equal(77, b[0x3008 + 118] % 128);
             Assert.Equal(128, b[0x3008 + 122] & 128);
+            // The host's S18 flag in the top bit of byte 151 outlives the write of H11 below it.
+            Assert.Equal(128, b[0x3008 + 151]);
             Assert.Equal(new byte[] { 0, 1, 2, 3, 4, 6 }, b.Skip(0xfbb3c).Take(6).ToArray());
             byte[] zeroed = (byte[])b.Clone();
             for (int i = 0x188; i < 0x18C; i++) zeroed[i] = 0;

@@ -99,15 +99,17 @@ namespace bellera
                 {
                     if (File.Exists(strTag))
                     {
-                        Process ps = new Process();
-                        // The tool starts by its full path in its own folder. For example,
-                        // "/tools/a.exe" runs with working directory "/tools".
-                        ps.StartInfo.FileName = strTag;
-                        ps.StartInfo.WorkingDirectory = Path.GetDirectoryName(strTag);
-                        // A document that Mono cannot start as a program (Access denied) opens
-                        // with its associated program instead.
-                        try { ps.Start(); }
-                        catch (Win32Exception) { OpenAssociated(strTag); }
+                        using (Process ps = new Process())
+                        {
+                            // The tool starts by its full path in its own folder. For example,
+                            // "/tools/a.exe" runs with working directory "/tools".
+                            ps.StartInfo.FileName = strTag;
+                            ps.StartInfo.WorkingDirectory = Path.GetDirectoryName(strTag);
+                            // A document that Mono cannot start as a program (Access denied) opens
+                            // with its associated program instead.
+                            try { ps.Start(); }
+                            catch (Win32Exception) { OpenAssociated(strTag); }
+                        }
                     }
                     else
                     {
@@ -429,9 +431,9 @@ namespace bellera
         private static void OpenAssociated(string target)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                Process.Start("xdg-open", "\"" + target + "\"");
+                Process.Start("xdg-open", "\"" + target + "\"")?.Dispose();
             else
-                Process.Start(target);
+                Process.Start(target)?.Dispose();
         }
 
         /// <summary>
@@ -458,17 +460,19 @@ namespace bellera
 
         private void tsm添加文件_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = "*.exe|*.exe|*.*|*.*";
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                // The display text is the file name without its folder.
-                TreeNode tn = new TreeNode(Path.GetFileName(dialog.FileName), imageList1.Images.Count, imageList1.Images.Count);
-                tn.Name = tn.Text;
-                tn.Tag = dialog.FileName;
-                imageList1.Images.Add(Icon.ExtractAssociatedIcon(dialog.FileName));
-                tvw1.SelectedNode.Nodes.Add(tn);
-                tvw1.SelectedNode.Expand();
+                dialog.Filter = "*.exe|*.exe|*.*|*.*";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    // The display text is the file name without its folder.
+                    TreeNode tn = new TreeNode(Path.GetFileName(dialog.FileName), imageList1.Images.Count, imageList1.Images.Count);
+                    tn.Name = tn.Text;
+                    tn.Tag = dialog.FileName;
+                    imageList1.Images.Add(Icon.ExtractAssociatedIcon(dialog.FileName));
+                    tvw1.SelectedNode.Nodes.Add(tn);
+                    tvw1.SelectedNode.Expand();
+                }
             }
         }
 

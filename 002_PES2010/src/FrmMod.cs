@@ -2228,7 +2228,6 @@ namespace PES2010
             EDIT.player_Mod.lp[142] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[7], EDIT.player_Mod.lp[142], 256, 128);
             EDIT.player_Mod.lp[143] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[8], EDIT.player_Mod.lp[143], 256, 128);
             EDIT.player_Mod.lp[131] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[9], EDIT.player_Mod.lp[131], 256, 128);
-            EDIT.player_Mod.lp[151] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[10], EDIT.player_Mod.lp[151], 256, 128);
             EDIT.player_Mod.lp[151] = ByteGame.byteGame1(EDIT.player_Mod.hideAbility[10], EDIT.player_Mod.lp[151], 4, 2);
             #endregion
             #endregion

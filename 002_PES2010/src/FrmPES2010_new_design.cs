@@ -683,11 +683,12 @@ namespace PES2010
             sb.Append("S01 前插\tS02 致命传球\tS03 擅长单刀\tS04 点球专家\tS05 一脚触球\tS06 外脚背\tS07 贴身紧逼\tS08 铲断\tS09 补位\tS10 后防统帅\tS11 擅扑点球\tS12 擅扑单刀\tS13 大力界外球\tS14 快速转身\tS15 马赛回旋\tS16 单足回旋\tS17 牛尾巴\tS18 交叉步\tS19 快速单车\tS20 挑球过人\tS21 超级替补\t");
             sb.Append("H01 盘带突破\tH02 控球大师\tH03 抢点\tH04 助攻王\tH05 得分王\tH06 柱式中锋\tH07 反越位\tH08 远射\tH09 喜好边路\tH10 喜好中路\tH11 弧线射门\t");
             sb.Append("身高\t体重\r\n");
-            // Rows come from EDIT.player[0] to EDIT.player[Items.Count - 1] in array order, not
-            // from the list's rows or selection. The selection only gates the export.
-            for (int i = 0; i < lvwRight.Items.Count; i++)
+            // Rows follow the list as shown, sorted or a team's: each row's Tag is the index of the
+            // player it shows. The selection only gates the export.
+            for (int row = 0; row < lvwRight.Items.Count; row++)
             {
-                sb.Append(i);
+                int i = (int)lvwRight.Items[row].Tag;
+                sb.Append(row);
                 sb.Append("\t");
                 sb.Append(EDIT.player[i].id);
                 sb.Append("\t");
@@ -851,7 +852,7 @@ namespace PES2010
                 pes.RefreshUseRowLeft();
                 PES.modifyType = "editteamplayer";
                 pes.ClearListView(lvwRight);
-                lvwRight.Update();
+                lvwRight.BeginUpdate();
                 edit.RefreshFixedOfListview(lvwRight);
                 // Team member lists always have 32 rows. RefreshUseRowLeft runs before the mode is
                 // set and before the refill.

@@ -152,23 +152,29 @@ namespace PES2010
             sr.Close();
             nationality = new Nationality[lines ];
             sr = new StreamReader(path);
-
-            for (int i = 0; i < lines ; i++)
+            // A line that does not parse throws; the file is closed all the same.
+            try
             {
-                lineNationality = sr.ReadLine();
-                // Each line is "id TAB field TAB name", and the middle field is discarded. For
-                // example, "12\tX\tAbc" gives id 12 and name "Abc". A line without a tab,
-                // including a blank one, makes Substring throw.
-                fs = lineNationality.IndexOf("\t");
-                nationality[i].id =Convert.ToInt32( lineNationality.Substring(0,fs));
-                lineNationality = lineNationality.Remove(0, fs + 1);
-                fs = lineNationality.IndexOf("\t");
-                // If there is no second tab, IndexOf gives -1, Remove(0, 0) removes nothing, and
-                // the whole remainder becomes the name.
-                nationality[i].name = lineNationality.Remove(0, fs+1);
+                for (int i = 0; i < lines ; i++)
+                {
+                    lineNationality = sr.ReadLine();
+                    // Each line is "id TAB field TAB name", and the middle field is discarded. For
+                    // example, "12\tX\tAbc" gives id 12 and name "Abc". A line without a tab,
+                    // including a blank one, makes Substring throw.
+                    fs = lineNationality.IndexOf("\t");
+                    nationality[i].id =Convert.ToInt32( lineNationality.Substring(0,fs));
+                    lineNationality = lineNationality.Remove(0, fs + 1);
+                    fs = lineNationality.IndexOf("\t");
+                    // If there is no second tab, IndexOf gives -1, Remove(0, 0) removes nothing, and
+                    // the whole remainder becomes the name.
+                    nationality[i].name = lineNationality.Remove(0, fs+1);
                 
+                }
             }
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
         }
 
         /// <summary>

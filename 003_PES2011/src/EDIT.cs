@@ -1749,7 +1749,7 @@ namespace PES2011
                             // from the region after the player block. Ids that do not exist are
                             // kept as read; the list views map them to index 0.
                             Teams[i].PlayerId[l] = EDITByte[2316900 + 164 * i + l * 4] + EDITByte[2316901 + 164 * i + l * 4] * 256 + EDITByte[2316902 + 164 * i + l * 4] * 65536 + EDITByte[2316903 + 164 * i + l * 4] * 16777216;
-                            Teams[i].Number[l] = EDITByte[2317192 + l];
+                            Teams[i].Number[l] = EDITByte[2317192 + 164 * i + l];
                         }
 
 
