@@ -112,11 +112,11 @@ namespace PES2010
         }
 
         [Category("位置【Position Setting】"), DisplayName("01 GK")]
-        public user1 gk
+        public OnOff gk
         {
-            // Each position flag is shown as user1, so a stored 0 displays as X and 1 as VVV.
+            // Each position flag is shown as OnOff, so a stored 0 displays as X and 1 as VVV.
             // Picking either one writes 0 or 1 back to the field.
-            get { return (user1)EDIT.player_Mod.gk; }
+            get { return (OnOff)EDIT.player_Mod.gk; }
             set { EDIT.player_Mod.gk = (int)value; }
         }
 
@@ -126,75 +126,75 @@ namespace PES2010
         /// would change what existing choices write. A stored value such as 2 still reads without
         /// error and shows as "2".
         /// </summary>
-        public enum user1 { X, VVV}
+        public enum OnOff { X, VVV}
 
         [Category("位置【Position Setting】"), DisplayName("03 CB")]
-        public user1 cb
+        public OnOff cb
         {
-            get { return (user1)EDIT.player_Mod.cb; }
+            get { return (OnOff)EDIT.player_Mod.cb; }
             set { EDIT.player_Mod.cb = (int)value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("04 SB")]
-        public user1 sb
+        public OnOff sb
         {
-            get { return (user1)EDIT.player_Mod.sb; }
+            get { return (OnOff)EDIT.player_Mod.sb; }
             set { EDIT.player_Mod.sb = (int)value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("05 DMF")]
-        public user1 dmf
+        public OnOff dmf
         {
-            get { return (user1)EDIT.player_Mod.dmf; }
+            get { return (OnOff)EDIT.player_Mod.dmf; }
             set { EDIT.player_Mod.dmf = (int)value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("06 WB")]
-        public user1 wb
+        public OnOff wb
         {
-            get { return (user1)EDIT.player_Mod.wb; }
+            get { return (OnOff)EDIT.player_Mod.wb; }
             set { EDIT.player_Mod.wb = (int)value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("07 CMF")]
-        public user1 cmf
+        public OnOff cmf
         {
-            get { return (user1)EDIT.player_Mod.cmf; }
+            get { return (OnOff)EDIT.player_Mod.cmf; }
             set { EDIT.player_Mod.cmf = (int)value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("08 SMF")]
-        public user1 smf
+        public OnOff smf
         {
-            get { return (user1)EDIT.player_Mod.smf; }
+            get { return (OnOff)EDIT.player_Mod.smf; }
             set { EDIT.player_Mod.smf = (int)value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("09 AMF")]
-        public user1 amf
+        public OnOff amf
         {
-            get { return (user1)EDIT.player_Mod.amf; }
+            get { return (OnOff)EDIT.player_Mod.amf; }
             set { EDIT.player_Mod.amf = (int)value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("10 WF")]
-        public user1 wf
+        public OnOff wf
         {
-            get { return (user1)EDIT.player_Mod.wf; }
+            get { return (OnOff)EDIT.player_Mod.wf; }
             set { EDIT.player_Mod.wf = (int)value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("11 SS")]
-        public user1 ss
+        public OnOff ss
         {
-            get { return (user1)EDIT.player_Mod.ss; }
+            get { return (OnOff)EDIT.player_Mod.ss; }
             set { EDIT.player_Mod.ss = (int)value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("12 CF")]
-        public user1 cf
+        public OnOff cf
         {
-            get { return (user1)EDIT.player_Mod.cf; }
+            get { return (OnOff)EDIT.player_Mod.cf; }
             set { EDIT.player_Mod.cf = (int)value; }
         }
 
@@ -420,385 +420,385 @@ namespace PES2010
         //====================球员特质天赋========================================
 
         [Category("技能卡【Player index】"), DisplayName("P01 套边跑位【Overlapping Run】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SB，WB")]
-        public user1 P1
+        public OnOff P1
         {
             // P cards map to pIndex at their number minus one: P1 is pIndex[0] and P21 is
             // pIndex[20]. The card-total limit in Description is not counted anywhere here. Each
             // setter touches only its own slot, so a twelfth card is stored like any other.
-            get { return (user1)EDIT.player_Mod.pIndex[0]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[0]; }
             set { EDIT.player_Mod.pIndex[0] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P02 纵深掩护【Deep Cover】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SB")]
-        public user1 P2
+        public OnOff P2
         {
-            get { return (user1)EDIT.player_Mod.pIndex[1]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[1]; }
             set { EDIT.player_Mod.pIndex[1] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P03 传统10号【Classic No.10】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：AMF")]
-        public user1 P3
+        public OnOff P3
         {
-            get { return (user1)EDIT.player_Mod.pIndex[2]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[2]; }
             set { EDIT.player_Mod.pIndex[2] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P04 工兵【Anchor Man】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：DMF，CMF")]
-        public user1 P4
+        public OnOff P4
         {
-            get { return (user1)EDIT.player_Mod.pIndex[3]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[3]; }
             set { EDIT.player_Mod.pIndex[3] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P05 盘带魔术师【Trisker】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SB，WB，SMF，AMF，WF，SS")]
-        public user1 P5
+        public OnOff P5
         {
-            get { return (user1)EDIT.player_Mod.pIndex[4]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[4]; }
             set { EDIT.player_Mod.pIndex[4] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P06 快马【Speed Merchant】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SB，WB，SMF，AMF，WF，SS")]
-        public user1 P6
+        public OnOff P6
         {
-            get { return (user1)EDIT.player_Mod.pIndex[5]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[5]; }
             set { EDIT.player_Mod.pIndex[5] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P07 过人如麻【Mazing Run】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SB，WB，SMF，AMF，WF，SS")]
-        public user1 P7
+        public OnOff P7
         {
-            get { return (user1)EDIT.player_Mod.pIndex[6]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[6]; }
             set { EDIT.player_Mod.pIndex[6] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P08 精准长传【Pinpoint Pass】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：CB，SB，WB，DMF，CMF")]
-        public user1 P8
+        public OnOff P8
         {
-            get { return (user1)EDIT.player_Mod.pIndex[7]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[7]; }
             set { EDIT.player_Mod.pIndex[7] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P09 猎鹰之眼【Eary Cross】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SB，WB，CMF，SMF，AMF，WF")]
-        public user1 P9
+        public OnOff P9
         {
-            get { return (user1)EDIT.player_Mod.pIndex[8]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[8]; }
             set { EDIT.player_Mod.pIndex[8] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P10 满场飞奔【Box to Box】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：DMF，CMF，SMF，AMF")]
-        public user1 P10
+        public OnOff P10
         {
-            get { return (user1)EDIT.player_Mod.pIndex[9]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[9]; }
             set { EDIT.player_Mod.pIndex[9] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P11 内切回作【Cut Back Pass】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SB，WB，SMF，AMF，WF，SS")]
-        public user1 P11
+        public OnOff P11
         {
-            get { return (user1)EDIT.player_Mod.pIndex[10]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[10]; }
             set { EDIT.player_Mod.pIndex[10] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P12 直捣黄龙【Incisive Run】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SB，WB，SMF，AMF，WF，SS")]
-        public user1 P12
+        public OnOff P12
         {
-            get { return (user1)EDIT.player_Mod.pIndex[11]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[11]; }
             set { EDIT.player_Mod.pIndex[11] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P13 重炮手【Long Ranger】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：CB，SB，WB，DMF，CMF，SMF，AMF，SS")]
-        public user1 P13
+        public OnOff P13
         {
-            get { return (user1)EDIT.player_Mod.pIndex[12]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[12]; }
             set { EDIT.player_Mod.pIndex[12] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P14 中场绞肉机【Enforcer】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：DMF，CMF")]
-        public user1 P14
+        public OnOff P14
         {
-            get { return (user1)EDIT.player_Mod.pIndex[13]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[13]; }
             set { EDIT.player_Mod.pIndex[13] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P15 门前杀手【Goal Poacher】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SS，CF")]
-        public user1 P15
+        public OnOff P15
         {
-            get { return (user1)EDIT.player_Mod.pIndex[14]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[14]; }
             set { EDIT.player_Mod.pIndex[14] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P16 虚跑扯空【Dummy Runner】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SS，CF")]
-        public user1 P16
+        public OnOff P16
         {
-            get { return (user1)EDIT.player_Mod.pIndex[15]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[15]; }
             set { EDIT.player_Mod.pIndex[15] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P17 前场自由人【Free Roaming】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：CMF，SMF，AMF，SS")]
-        public user1 P17
+        public OnOff P17
         {
-            get { return (user1)EDIT.player_Mod.pIndex[16]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[16]; }
             set { EDIT.player_Mod.pIndex[16] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P18 中后卫前插【Extra Attacker】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：CB")]
-        public user1 P18
+        public OnOff P18
         {
-            get { return (user1)EDIT.player_Mod.pIndex[17]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[17]; }
             set { EDIT.player_Mod.pIndex[17] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P19 积极回防【Chasing Back】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：SS，CF")]
-        public user1 P19
+        public OnOff P19
         {
-            get { return (user1)EDIT.player_Mod.pIndex[18]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[18]; }
             set { EDIT.player_Mod.pIndex[18] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P20 进攻发动机【Talisman】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：CMF，SMF，AMF")]
-        public user1 P20
+        public OnOff P20
         {
-            get { return (user1)EDIT.player_Mod.pIndex[19]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[19]; }
             set { EDIT.player_Mod.pIndex[19] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P21 禁区之狐【Fox in the Box】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r适用位置：CF")]
-        public user1 P21
+        public OnOff P21
         {
-            get { return (user1)EDIT.player_Mod.pIndex[20]; }
+            get { return (OnOff)EDIT.player_Mod.pIndex[20]; }
             set { EDIT.player_Mod.pIndex[20] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S01 前插【Reaction】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S1
+        public OnOff S1
         {
             // S cards use sIndex the same way: S1 is sIndex[0] and S21 is sIndex[20]. Because "P"
             // sorts before "S", all P cards list ahead of all S cards within this one category.
-            get { return (user1)EDIT.player_Mod.sIndex[0]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[0]; }
             set { EDIT.player_Mod.sIndex[0] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S02 致命传球【Passer】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S2
+        public OnOff S2
         {
-            get { return (user1)EDIT.player_Mod.sIndex[1]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[1]; }
             set { EDIT.player_Mod.sIndex[1] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S03 擅长单刀【1 On 1 Finish】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S3
+        public OnOff S3
         {
-            get { return (user1)EDIT.player_Mod.sIndex[2]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[2]; }
             set { EDIT.player_Mod.sIndex[2] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S04 点球专家【PK Taker】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S4
+        public OnOff S4
         {
-            get { return (user1)EDIT.player_Mod.sIndex[3]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[3]; }
             set { EDIT.player_Mod.sIndex[3] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S05 一脚触球【1 touch play】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S5
+        public OnOff S5
         {
-            get { return (user1)EDIT.player_Mod.sIndex[4]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[4]; }
             set { EDIT.player_Mod.sIndex[4] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S06 外脚背【Outside Curve】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S6
+        public OnOff S6
         {
-            get { return (user1)EDIT.player_Mod.sIndex[5]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[5]; }
             set { EDIT.player_Mod.sIndex[5] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S07 贴身紧逼【Man Marking】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S7
+        public OnOff S7
         {
-            get { return (user1)EDIT.player_Mod.sIndex[6]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[6]; }
             set { EDIT.player_Mod.sIndex[6] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S08 铲断【Slide Tackle】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S8
+        public OnOff S8
         {
-            get { return (user1)EDIT.player_Mod.sIndex[7]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[7]; }
             set { EDIT.player_Mod.sIndex[7] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S09 补位【Covering】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S9
+        public OnOff S9
         {
-            get { return (user1)EDIT.player_Mod.sIndex[8]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[8]; }
             set { EDIT.player_Mod.sIndex[8] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S10 后防统帅【DF Leader】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S10
+        public OnOff S10
         {
-            get { return (user1)EDIT.player_Mod.sIndex[9]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[9]; }
             set { EDIT.player_Mod.sIndex[9] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S11 擅扑点球【Penalty Saver】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S11
+        public OnOff S11
         {
-            get { return (user1)EDIT.player_Mod.sIndex[10]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[10]; }
             set { EDIT.player_Mod.sIndex[10] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S12 擅扑单刀【1 on 1 Keeper】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S12
+        public OnOff S12
         {
-            get { return (user1)EDIT.player_Mod.sIndex[11]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[11]; }
             set { EDIT.player_Mod.sIndex[11] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S13 大力界外球【Long Throw】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S13
+        public OnOff S13
         {
-            get { return (user1)EDIT.player_Mod.sIndex[12]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[12]; }
             set { EDIT.player_Mod.sIndex[12] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S14 快速转身【Quick Turn】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S14
+        public OnOff S14
         {
-            get { return (user1)EDIT.player_Mod.sIndex[13]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[13]; }
             set { EDIT.player_Mod.sIndex[13] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S15 马赛回旋【Marseille Roulette】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r不能和S16同时拥有")]
-        public user1 S15
+        public OnOff S15
         {
             // The rule that S15 and S16 cannot both be held exists only in the two Descriptions.
             // Setting this one leaves sIndex[15] exactly as it was.
-            get { return (user1)EDIT.player_Mod.sIndex[14]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[14]; }
             set { EDIT.player_Mod.sIndex[14] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S16 单足回旋【One footed Roulette】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张。\r不能和S15同时拥有")]
-        public user1 S16
+        public OnOff S16
         {
-            get { return (user1)EDIT.player_Mod.sIndex[15]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[15]; }
             set { EDIT.player_Mod.sIndex[15] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S17 牛尾巴【Elastico】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S17
+        public OnOff S17
         {
-            get { return (user1)EDIT.player_Mod.sIndex[16]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[16]; }
             set { EDIT.player_Mod.sIndex[16] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S18 交叉步【Cross Over Turn】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S18
+        public OnOff S18
         {
-            get { return (user1)EDIT.player_Mod.sIndex[17]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[17]; }
             set { EDIT.player_Mod.sIndex[17] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S19 快速单车【Quick Scissors Dribble】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S19
+        public OnOff S19
         {
-            get { return (user1)EDIT.player_Mod.sIndex[18]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[18]; }
             set { EDIT.player_Mod.sIndex[18] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S20 挑球过人【Scooping】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S20
+        public OnOff S20
         {
-            get { return (user1)EDIT.player_Mod.sIndex[19]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[19]; }
             set { EDIT.player_Mod.sIndex[19] = (int)value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S21 超级替补【Super Sub】"), Description("全部卡片（不含攻防等级卡）总数不得超过11张")]
-        public user1 S21
+        public OnOff S21
         {
-            get { return (user1)EDIT.player_Mod.sIndex[20]; }
+            get { return (OnOff)EDIT.player_Mod.sIndex[20]; }
             set { EDIT.player_Mod.sIndex[20] = (int)value; }
         }
 
         //====================隐藏技能========================================
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H01 盘带突破【Dribbling】"), Description("")]
-        public user1 H1
+        public OnOff H1
         {
             // Hidden skills map to hideAbility at their number minus one, from H1 at
             // hideAbility[0] to H11 at hideAbility[10]. Two-digit numbering keeps H10 and H11
             // after H09 when the grid sorts by name; "H1" and "H10" would otherwise sort together.
-            get { return (user1)EDIT.player_Mod.hideAbility[0]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[0]; }
             set { EDIT.player_Mod.hideAbility[0] = (int)value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H02 控球大师【Tactical Dribble】"), Description("")]
-        public user1 H2
+        public OnOff H2
         {
-            get { return (user1)EDIT.player_Mod.hideAbility[1]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[1]; }
             set { EDIT.player_Mod.hideAbility[1] = (int)value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H03 抢点【Positioning】"), Description("")]
-        public user1 H3
+        public OnOff H3
         {
-            get { return (user1)EDIT.player_Mod.hideAbility[2]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[2]; }
             set { EDIT.player_Mod.hideAbility[2] = (int)value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H04 助攻王【PlayMarking】"), Description("")]
-        public user1 H4
+        public OnOff H4
         {
-            get { return (user1)EDIT.player_Mod.hideAbility[3]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[3]; }
             set { EDIT.player_Mod.hideAbility[3] = (int)value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H05 得分王【Scoring】"), Description("")]
-        public user1 H5
+        public OnOff H5
         {
-            get { return (user1)EDIT.player_Mod.hideAbility[4]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[4]; }
             set { EDIT.player_Mod.hideAbility[4] = (int)value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H06 柱式中锋【Post Player】"), Description("")]
-        public user1 H6
+        public OnOff H6
         {
-            get { return (user1)EDIT.player_Mod.hideAbility[5]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[5]; }
             set { EDIT.player_Mod.hideAbility[5] = (int)value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H07 反越位【Lines】"), Description("")]
-        public user1 H7
+        public OnOff H7
         {
-            get { return (user1)EDIT.player_Mod.hideAbility[6]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[6]; }
             set { EDIT.player_Mod.hideAbility[6] = (int)value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H08 远射【Middle Shooting】"), Description("")]
-        public user1 H8
+        public OnOff H8
         {
-            get { return (user1)EDIT.player_Mod.hideAbility[7]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[7]; }
             set { EDIT.player_Mod.hideAbility[7] = (int)value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H09 喜好边路【Side】"), Description("")]
-        public user1 H9
+        public OnOff H9
         {
-            get { return (user1)EDIT.player_Mod.hideAbility[8]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[8]; }
             set { EDIT.player_Mod.hideAbility[8] = (int)value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H10 喜好中路【Center】"), Description("")]
-        public user1 H10
+        public OnOff H10
         {
-            get { return (user1)EDIT.player_Mod.hideAbility[9]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[9]; }
             set { EDIT.player_Mod.hideAbility[9] = (int)value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H11 弧线射门【Curing Shot】"), Description("")]
-        public user1 H11
+        public OnOff H11
         {
-            get { return (user1)EDIT.player_Mod.hideAbility[10]; }
+            get { return (OnOff)EDIT.player_Mod.hideAbility[10]; }
             set { EDIT.player_Mod.hideAbility[10] = (int)value; }
         }
 

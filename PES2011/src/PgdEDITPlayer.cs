@@ -138,89 +138,89 @@ namespace PES2011
         }
 
         [Category("位置【Position Setting】"), DisplayName("01 GK")]
-        public user1 GoalkeeperRole
+        public OnOff GoalkeeperRole
         {
-            // Each position flag is the record int read as user1, where 0 is Off and 1 is On. A
+            // Each position flag is the record int read as OnOff, where 0 is Off and 1 is On. A
             // stored value other than 0 or 1 appears as its number. Picking from the drop-down
             // always writes 0 or 1.
-            get { return (user1) EDIT.player_Mod.gk; }
+            get { return (OnOff) EDIT.player_Mod.gk; }
             set { EDIT.player_Mod.gk = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("02 SW")]
-        public user1 SweeperRole
+        public OnOff SweeperRole
         {
-            get { return (user1) EDIT.player_Mod.cwp; }
+            get { return (OnOff) EDIT.player_Mod.cwp; }
             set { EDIT.player_Mod.cwp = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("03 CB")]
-        public user1 CentreBackRole
+        public OnOff CentreBackRole
         {
-            get { return (user1) EDIT.player_Mod.cb; }
+            get { return (OnOff) EDIT.player_Mod.cb; }
             set { EDIT.player_Mod.cb = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("04 SB")]
-        public user1 SideBackRole
+        public OnOff SideBackRole
         {
-            get { return (user1) EDIT.player_Mod.sb; }
+            get { return (OnOff) EDIT.player_Mod.sb; }
             set { EDIT.player_Mod.sb = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("05 DMF")]
-        public user1 DefensiveMidfielderRole
+        public OnOff DefensiveMidfielderRole
         {
-            get { return (user1) EDIT.player_Mod.dmf; }
+            get { return (OnOff) EDIT.player_Mod.dmf; }
             set { EDIT.player_Mod.dmf = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("06 WB")]
-        public user1 WingBackRole
+        public OnOff WingBackRole
         {
-            get { return (user1) EDIT.player_Mod.wb; }
+            get { return (OnOff) EDIT.player_Mod.wb; }
             set { EDIT.player_Mod.wb = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("07 CMF")]
-        public user1 CentralMidfielderRole
+        public OnOff CentralMidfielderRole
         {
-            get { return (user1) EDIT.player_Mod.cmf; }
+            get { return (OnOff) EDIT.player_Mod.cmf; }
             set { EDIT.player_Mod.cmf = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("08 SMF")]
-        public user1 SideMidfielderRole
+        public OnOff SideMidfielderRole
         {
-            get { return (user1) EDIT.player_Mod.smf; }
+            get { return (OnOff) EDIT.player_Mod.smf; }
             set { EDIT.player_Mod.smf = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("09 AMF")]
-        public user1 AttackingMidfielderRole
+        public OnOff AttackingMidfielderRole
         {
-            get { return (user1) EDIT.player_Mod.amf; }
+            get { return (OnOff) EDIT.player_Mod.amf; }
             set { EDIT.player_Mod.amf = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("10 WF")]
-        public user1 WingForwardRole
+        public OnOff WingForwardRole
         {
-            get { return (user1) EDIT.player_Mod.wf; }
+            get { return (OnOff) EDIT.player_Mod.wf; }
             set { EDIT.player_Mod.wf = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("11 SS")]
-        public user1 SecondStrikerRole
+        public OnOff SecondStrikerRole
         {
-            get { return (user1) EDIT.player_Mod.ss; }
+            get { return (OnOff) EDIT.player_Mod.ss; }
             set { EDIT.player_Mod.ss = (int) value; }
         }
 
         [Category("位置【Position Setting】"), DisplayName("12 CF")]
-        public user1 CentreForwardRole
+        public OnOff CentreForwardRole
         {
-            get { return (user1) EDIT.player_Mod.cf; }
+            get { return (OnOff) EDIT.player_Mod.cf; }
             set { EDIT.player_Mod.cf = (int) value; }
         }
 
@@ -455,301 +455,301 @@ namespace PES2011
         #region 技能卡【Player index】
 
         [Category("技能卡【Player index】"), DisplayName("P01 经典10号【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot01
+        public OnOff PlayerSlot01
         {
             // A card row numbered NN maps to pIndex[NN - 1], so P01 is pIndex[0] and P19 is
             // pIndex[18]. The 11-card total in Description is never counted here. All 19 P rows
             // and all 23 S rows can be switched On at once.
-            get { return (user1) EDIT.player_Mod.pIndex[0]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[0]; }
             set { EDIT.player_Mod.pIndex[0] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P02 屏障【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot02
+        public OnOff PlayerSlot02
         {
-            get { return (user1) EDIT.player_Mod.pIndex[1]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[1]; }
             set { EDIT.player_Mod.pIndex[1] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P03 盘带魔术师【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot03
+        public OnOff PlayerSlot03
         {
-            get { return (user1) EDIT.player_Mod.pIndex[2]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[2]; }
             set { EDIT.player_Mod.pIndex[2] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P04 积极前插【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot04
+        public OnOff PlayerSlot04
         {
-            get { return (user1) EDIT.player_Mod.pIndex[3]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[3]; }
             set { EDIT.player_Mod.pIndex[3] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P05 快速突破【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot05
+        public OnOff PlayerSlot05
         {
-            get { return (user1) EDIT.player_Mod.pIndex[4]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[4]; }
             set { EDIT.player_Mod.pIndex[4] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P06 精准传球【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot06
+        public OnOff PlayerSlot06
         {
-            get { return (user1) EDIT.player_Mod.pIndex[5]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[5]; }
             set { EDIT.player_Mod.pIndex[5] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P07 45度传中【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot07
+        public OnOff PlayerSlot07
         {
-            get { return (user1) EDIT.player_Mod.pIndex[6]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[6]; }
             set { EDIT.player_Mod.pIndex[6] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P08 满场飞奔【】"), Description("全部卡片总数不得超过11张F")]
-        public user1 PlayerSlot08
+        public OnOff PlayerSlot08
         {
-            get { return (user1) EDIT.player_Mod.pIndex[7]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[7]; }
             set { EDIT.player_Mod.pIndex[7] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P09 下底传中【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot09
+        public OnOff PlayerSlot09
         {
-            get { return (user1) EDIT.player_Mod.pIndex[8]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[8]; }
             set { EDIT.player_Mod.pIndex[8] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P10 内切突破【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot10
+        public OnOff PlayerSlot10
         {
-            get { return (user1) EDIT.player_Mod.pIndex[9]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[9]; }
             set { EDIT.player_Mod.pIndex[9] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P11 重炮手【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot11
+        public OnOff PlayerSlot11
         {
-            get { return (user1) EDIT.player_Mod.pIndex[10]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[10]; }
             set { EDIT.player_Mod.pIndex[10] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P12 铁人【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot12
+        public OnOff PlayerSlot12
         {
-            get { return (user1) EDIT.player_Mod.pIndex[11]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[11]; }
             set { EDIT.player_Mod.pIndex[11] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P13 盗猎者【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot13
+        public OnOff PlayerSlot13
         {
-            get { return (user1) EDIT.player_Mod.pIndex[12]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[12]; }
             set { EDIT.player_Mod.pIndex[12] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P14 虚假跑位【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot14
+        public OnOff PlayerSlot14
         {
-            get { return (user1) EDIT.player_Mod.pIndex[13]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[13]; }
             set { EDIT.player_Mod.pIndex[13] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P15 中前场自由人【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot15
+        public OnOff PlayerSlot15
         {
-            get { return (user1) EDIT.player_Mod.pIndex[14]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[14]; }
             set { EDIT.player_Mod.pIndex[14] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P16 助攻中卫【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot16
+        public OnOff PlayerSlot16
         {
-            get { return (user1) EDIT.player_Mod.pIndex[15]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[15]; }
             set { EDIT.player_Mod.pIndex[15] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P17 回防【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot17
+        public OnOff PlayerSlot17
         {
-            get { return (user1) EDIT.player_Mod.pIndex[16]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[16]; }
             set { EDIT.player_Mod.pIndex[16] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P18 中场指挥官【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot18
+        public OnOff PlayerSlot18
         {
-            get { return (user1) EDIT.player_Mod.pIndex[17]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[17]; }
             set { EDIT.player_Mod.pIndex[17] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("P19 禁区之狐【】"), Description("全部卡片总数不得超过11张")]
-        public user1 PlayerSlot19
+        public OnOff PlayerSlot19
         {
-            get { return (user1) EDIT.player_Mod.pIndex[18]; }
+            get { return (OnOff) EDIT.player_Mod.pIndex[18]; }
             set { EDIT.player_Mod.pIndex[18] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S01 前插【Reaction】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot01
+        public OnOff SkillSlot01
         {
             // S rows follow the same numbering rule, with S01 at sIndex[0] and S23 at sIndex[22].
             // These cards share the 11-card limit with the P rows only by the Description text.
-            get { return (user1) EDIT.player_Mod.sIndex[0]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[0]; }
             set { EDIT.player_Mod.sIndex[0] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S02 致命传球【Passer】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot02
+        public OnOff SkillSlot02
         {
-            get { return (user1) EDIT.player_Mod.sIndex[1]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[1]; }
             set { EDIT.player_Mod.sIndex[1] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S03 擅长单刀【1 On 1 Finish】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot03
+        public OnOff SkillSlot03
         {
-            get { return (user1) EDIT.player_Mod.sIndex[2]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[2]; }
             set { EDIT.player_Mod.sIndex[2] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S04 点球专家【PK Taker】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot04
+        public OnOff SkillSlot04
         {
-            get { return (user1) EDIT.player_Mod.sIndex[3]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[3]; }
             set { EDIT.player_Mod.sIndex[3] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S05 一脚触球【1 touch play】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot05
+        public OnOff SkillSlot05
         {
-            get { return (user1) EDIT.player_Mod.sIndex[4]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[4]; }
             set { EDIT.player_Mod.sIndex[4] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S06 外脚背【Outside Curve】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot06
+        public OnOff SkillSlot06
         {
-            get { return (user1) EDIT.player_Mod.sIndex[5]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[5]; }
             set { EDIT.player_Mod.sIndex[5] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S07 贴身紧逼【Man Marking】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot07
+        public OnOff SkillSlot07
         {
-            get { return (user1) EDIT.player_Mod.sIndex[6]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[6]; }
             set { EDIT.player_Mod.sIndex[6] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S08 铲断【Slide Tackle】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot08
+        public OnOff SkillSlot08
         {
-            get { return (user1) EDIT.player_Mod.sIndex[7]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[7]; }
             set { EDIT.player_Mod.sIndex[7] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S09 补位【Covering】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot09
+        public OnOff SkillSlot09
         {
-            get { return (user1) EDIT.player_Mod.sIndex[8]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[8]; }
             set { EDIT.player_Mod.sIndex[8] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S10 后防统帅【DF Leader】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot10
+        public OnOff SkillSlot10
         {
-            get { return (user1) EDIT.player_Mod.sIndex[9]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[9]; }
             set { EDIT.player_Mod.sIndex[9] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S11 擅扑点球【Penalty Saver】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot11
+        public OnOff SkillSlot11
         {
-            get { return (user1) EDIT.player_Mod.sIndex[10]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[10]; }
             set { EDIT.player_Mod.sIndex[10] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S12 擅扑单刀【1 on 1 Keeper】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot12
+        public OnOff SkillSlot12
         {
-            get { return (user1) EDIT.player_Mod.sIndex[11]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[11]; }
             set { EDIT.player_Mod.sIndex[11] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S13 大力投掷【Long Throw】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot13
+        public OnOff SkillSlot13
         {
-            get { return (user1) EDIT.player_Mod.sIndex[12]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[12]; }
             set { EDIT.player_Mod.sIndex[12] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S14 动作敏捷【】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot14
+        public OnOff SkillSlot14
         {
-            get { return (user1) EDIT.player_Mod.sIndex[13]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[13]; }
             set { EDIT.player_Mod.sIndex[13] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S15 上身假动作【】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot15
+        public OnOff SkillSlot15
         {
-            get { return (user1) EDIT.player_Mod.sIndex[14]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[14]; }
             set { EDIT.player_Mod.sIndex[14] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S16 单足回旋【One footed Roulette】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot16
+        public OnOff SkillSlot16
         {
-            get { return (user1) EDIT.player_Mod.sIndex[15]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[15]; }
             set { EDIT.player_Mod.sIndex[15] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S17 牛尾巴【Elastico】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot17
+        public OnOff SkillSlot17
         {
-            get { return (user1) EDIT.player_Mod.sIndex[16]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[16]; }
             set { EDIT.player_Mod.sIndex[16] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S18 快速转身【】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot18
+        public OnOff SkillSlot18
         {
-            get { return (user1) EDIT.player_Mod.sIndex[17]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[17]; }
             set { EDIT.player_Mod.sIndex[17] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S19 快速单车【Quick Scissors Dribble】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot19
+        public OnOff SkillSlot19
         {
-            get { return (user1) EDIT.player_Mod.sIndex[18]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[18]; }
             set { EDIT.player_Mod.sIndex[18] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S20 挑球过人【Scooping】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot20
+        public OnOff SkillSlot20
         {
-            get { return (user1) EDIT.player_Mod.sIndex[19]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[19]; }
             set { EDIT.player_Mod.sIndex[19] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S21 踩球【】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot21
+        public OnOff SkillSlot21
         {
-            get { return (user1) EDIT.player_Mod.sIndex[20]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[20]; }
             set { EDIT.player_Mod.sIndex[20] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S22 拉球【】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot22
+        public OnOff SkillSlot22
         {
-            get { return (user1) EDIT.player_Mod.sIndex[21]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[21]; }
             set { EDIT.player_Mod.sIndex[21] = (int) value; }
         }
 
         [Category("技能卡【Player index】"), DisplayName("S23 超级替补【Super Sub】"), Description("全部卡片总数不得超过11张")]
-        public user1 SkillSlot23
+        public OnOff SkillSlot23
         {
-            get { return (user1) EDIT.player_Mod.sIndex[22]; }
+            get { return (OnOff) EDIT.player_Mod.sIndex[22]; }
             set { EDIT.player_Mod.sIndex[22] = (int) value; }
         }
 
@@ -758,81 +758,81 @@ namespace PES2011
         #region 隐藏技能【Hidden Skills】
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H01 盘带突破【Dribbling】"), Description("")]
-        public user1 HiddenSkill01
+        public OnOff HiddenSkill01
         {
             // Hidden skills H01 to H11 map to hideAbility[0] to hideAbility[10]. They carry no
             // card-limit note and are not counted with the P or S rows.
-            get { return (user1) EDIT.player_Mod.hideAbility[0]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[0]; }
             set { EDIT.player_Mod.hideAbility[0] = (int) value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H02 控球大师【Tactical Dribble】"), Description("")]
-        public user1 HiddenSkill02
+        public OnOff HiddenSkill02
         {
-            get { return (user1) EDIT.player_Mod.hideAbility[1]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[1]; }
             set { EDIT.player_Mod.hideAbility[1] = (int) value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H03 抢点【Positioning】"), Description("")]
-        public user1 HiddenSkill03
+        public OnOff HiddenSkill03
         {
-            get { return (user1) EDIT.player_Mod.hideAbility[2]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[2]; }
             set { EDIT.player_Mod.hideAbility[2] = (int) value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H04 助攻王【PlayMarking】"), Description("")]
-        public user1 HiddenSkill04
+        public OnOff HiddenSkill04
         {
-            get { return (user1) EDIT.player_Mod.hideAbility[3]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[3]; }
             set { EDIT.player_Mod.hideAbility[3] = (int) value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H05 得分王【Scoring】"), Description("")]
-        public user1 HiddenSkill05
+        public OnOff HiddenSkill05
         {
-            get { return (user1) EDIT.player_Mod.hideAbility[4]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[4]; }
             set { EDIT.player_Mod.hideAbility[4] = (int) value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H06 柱式中锋【Post Player】"), Description("")]
-        public user1 HiddenSkill06
+        public OnOff HiddenSkill06
         {
-            get { return (user1) EDIT.player_Mod.hideAbility[5]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[5]; }
             set { EDIT.player_Mod.hideAbility[5] = (int) value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H07 反越位【Lines】"), Description("")]
-        public user1 HiddenSkill07
+        public OnOff HiddenSkill07
         {
-            get { return (user1) EDIT.player_Mod.hideAbility[6]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[6]; }
             set { EDIT.player_Mod.hideAbility[6] = (int) value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H08 远射【Middle Shooting】"), Description("")]
-        public user1 HiddenSkill08
+        public OnOff HiddenSkill08
         {
-            get { return (user1) EDIT.player_Mod.hideAbility[7]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[7]; }
             set { EDIT.player_Mod.hideAbility[7] = (int) value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H09 喜好边路【Side】"), Description("")]
-        public user1 HiddenSkill09
+        public OnOff HiddenSkill09
         {
-            get { return (user1) EDIT.player_Mod.hideAbility[8]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[8]; }
             set { EDIT.player_Mod.hideAbility[8] = (int) value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H10 喜好中路【Center】"), Description("")]
-        public user1 HiddenSkill10
+        public OnOff HiddenSkill10
         {
-            get { return (user1) EDIT.player_Mod.hideAbility[9]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[9]; }
             set { EDIT.player_Mod.hideAbility[9] = (int) value; }
         }
 
         [Category("隐藏技能【Hidden Skills】"), DisplayName("H11 弧线射门【Curing Shot】"), Description("")]
-        public user1 HiddenSkill11
+        public OnOff HiddenSkill11
         {
-            get { return (user1) EDIT.player_Mod.hideAbility[10]; }
+            get { return (OnOff) EDIT.player_Mod.hideAbility[10]; }
             set { EDIT.player_Mod.hideAbility[10] = (int) value; }
         }
 
@@ -898,7 +898,7 @@ namespace PES2011
         /// rows. Its numeric values are what gets written to the record, so Off must stay 0 and On
         /// must stay 1.
         /// </summary>
-        public enum user1
+        public enum OnOff
         {
             Off = 0,
             On = 1
