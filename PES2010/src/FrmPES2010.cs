@@ -336,8 +336,8 @@ namespace PES2010
                 EDIT.player_B.tenacity = 1;//坚韧性
                 EDIT.player_B.goalkeepingSkill = 1;//门将技能
                 EDIT.player_B.form = 1;//身体状况
-                EDIT.player_B.wfa = 1;//逆足频率
-                EDIT.player_B.wff = 1;//逆足精度
+                EDIT.player_B.wfa = 1;//逆足精度
+                EDIT.player_B.wff = 1;//逆足频率
                 EDIT.player_B.pIndex = new int[21];//P0～P20
                 for (int i = 0; i < 21; i++)
                 {

@@ -410,9 +410,8 @@ namespace PES2010
         }
 
         [Category("能力值【Ability Setting】"), DisplayName("28 逆足频率【Weakfoot Frequency】"), Description("1-8")]
-        public int wfq
+        public int wff
         {
-            // The property wfq reads and writes the field wff.
             get { return EDIT.player_Mod.wff; }
             set { EDIT.player_Mod.wff = value; }
         }

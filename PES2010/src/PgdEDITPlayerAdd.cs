@@ -286,10 +286,8 @@ namespace PES2010
         [Category("集体加数")]
         [DisplayName("30 逆足频率")]
         [Description("")]
-        public int wfq_add
+        public int wff_add
         {
-            // The grid name is wfq_add, but the backing member is wff_Add. Searching for "wfq_Add"
-            // will not find it, so rename both sides together.
             get { return EDIT.player_Mod.wff_Add; }
             set { EDIT.player_Mod.wff_Add = value; }
         }
