@@ -2621,7 +2621,6 @@ namespace PES2011
                     // bytes before comparing.
                     EDITByte[l] = 0;
                 }
-                long i1 = 0;
                 // The checksum covers everything from offset 384 to the end of the file; bytes
                 // 0..383 are left out. For a file of length L, bb holds L - 384 bytes.
                 byte[] bb = new byte[EDITByte.Length - 384];
@@ -2635,7 +2634,7 @@ namespace PES2011
                 // any file of that name. If the checksum call throws, the scratch file is left
                 // behind, because the delete below is never reached.
                 File.WriteAllBytes(Application.StartupPath + "\\EDIT", bb);
-                i1 = CrcStream.GetFileCRC(Application.StartupPath + "\\EDIT");
+                long i1 = CrcStream.GetFileCRC(Application.StartupPath + "\\EDIT");
                 // The checksum is stored little-endian in bytes 392..395. For example, i1 =
                 // 168496141 (0x0A0B0C0D) gives 13, 12, 11, 10 in that order.
                 EDITByte[392] = (byte)(i1 % 256);

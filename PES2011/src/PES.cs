@@ -78,8 +78,7 @@ namespace PES2011
         /// </summary>
         public void LoadMySetting()
         {
-            string path = "";
-            path = debugParth + "\\mysetting.txt";
+            string path = debugParth + "\\mysetting.txt";
             // The file is read as UTF-16 and must have at least nine lines, or indexing below
             // throws. The line order must match SaveMySetting.
             string[] mySettingStr = File.ReadAllLines(path, Encoding.Unicode);
@@ -136,9 +135,7 @@ namespace PES2011
         public void LoadNationality()
         {
             StreamReader sr;
-            string path = "";
-
-            path = debugParth + "\\nationality.txt";
+            string path = debugParth + "\\nationality.txt";
             sr = new StreamReader(path);
             string lineNationality;
             int fs;//first space

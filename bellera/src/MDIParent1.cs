@@ -94,7 +94,6 @@ namespace bellera
             if (tvw1.SelectedNode.ImageIndex != 0 && tvw1.SelectedNode.ImageIndex != 2)
             {
                 string strTag = tvw1.SelectedNode.Tag.ToString();
-                TreeNode tn = GetFirstParentNode(tvw1.SelectedNode);
                 if (GetFirstParentNode(tvw1.SelectedNode).Text == "外置工具箱")
                 {
                     if (File.Exists(strTag))
@@ -129,7 +128,7 @@ namespace bellera
                     // first title ends in " - 0".
                     form.Text = form.Text + " - " + childFormNumber++;
                     MethodInfo method = ab.GetType(tvw1.SelectedNode.Name + ".Frm" + tvw1.SelectedNode.Name).GetMethod("Show", Type.EmptyTypes);
-                    object objShow = method.Invoke(form, null);
+                    method.Invoke(form, null);
                     // Opening a module hides the tree and unchecks the menu item to match, and
                     // saves the toolbox as hiding the tree from the menu does.
                     子修改器ToolStripMenuItem.Checked = false;
