@@ -92,7 +92,7 @@ namespace PES2010
             this.tsmEDIT修改队名 = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsBLTeam = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmBL球队成员 = new System.Windows.Forms.ToolStripMenuItem();
-            this.csmBLPlayer = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.cmsBLPlayer = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmBL球队球员修改 = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsTranslationPlayer = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsm导出翻译的球员名 = new System.Windows.Forms.ToolStripMenuItem();
@@ -116,7 +116,7 @@ namespace PES2010
             this.cmsEDITPlayer.SuspendLayout();
             this.cmsEDITTeam.SuspendLayout();
             this.cmsBLTeam.SuspendLayout();
-            this.csmBLPlayer.SuspendLayout();
+            this.cmsBLPlayer.SuspendLayout();
             this.cmsTranslationPlayer.SuspendLayout();
             this.cmsTranslationTeam.SuspendLayout();
             this.SuspendLayout();
@@ -821,12 +821,12 @@ namespace PES2010
             this.tsmBL球队成员.Text = "球队成员";
             this.tsmBL球队成员.Click += new System.EventHandler(this.tsmBL球队成员_Click);
             // 
-            // csmBLPlayer
+            // cmsBLPlayer
             // 
-            this.csmBLPlayer.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cmsBLPlayer.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmBL球队球员修改});
-            this.csmBLPlayer.Name = "cmsBLTeam";
-            this.csmBLPlayer.Size = new System.Drawing.Size(101, 26);
+            this.cmsBLPlayer.Name = "cmsBLTeam";
+            this.cmsBLPlayer.Size = new System.Drawing.Size(101, 26);
             // 
             // tsmBL球队球员修改
             // 
@@ -910,7 +910,7 @@ namespace PES2010
             this.cmsEDITPlayer.ResumeLayout(false);
             this.cmsEDITTeam.ResumeLayout(false);
             this.cmsBLTeam.ResumeLayout(false);
-            this.csmBLPlayer.ResumeLayout(false);
+            this.cmsBLPlayer.ResumeLayout(false);
             this.cmsTranslationPlayer.ResumeLayout(false);
             this.cmsTranslationTeam.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -984,7 +984,7 @@ namespace PES2010
         public System.Windows.Forms.Timer tmr1;
         private System.Windows.Forms.ContextMenuStrip cmsBLTeam;
         private System.Windows.Forms.ToolStripMenuItem tsmBL球队成员;
-        private System.Windows.Forms.ContextMenuStrip csmBLPlayer;
+        private System.Windows.Forms.ContextMenuStrip cmsBLPlayer;
         private System.Windows.Forms.ToolStripMenuItem tsmBL球队球员修改;
         private System.Windows.Forms.ToolStripSplitButton tsbEDIT全体球员0;
         private System.Windows.Forms.ToolStripMenuItem tsmEDIT全体球员基本属性;

@@ -547,13 +547,13 @@ namespace PES2010
                 // BL team member lists also have a fixed 32 rows.
                 bl.RefreshUnFixedOfListview(lvwRight, 32);
                 lvwRight.EndUpdate();
-                lvwRight.ContextMenuStrip = csmBLPlayer;
+                lvwRight.ContextMenuStrip = cmsBLPlayer;
             }
         }
 
         #endregion
 
-        #region csmBLPlayer
+        #region cmsBLPlayer
 
         private void tsmBL球队球员修改_Click(object sender, EventArgs e)
         {
