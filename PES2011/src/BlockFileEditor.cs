@@ -47,7 +47,7 @@ namespace PES2011
             BLHost.rawData = new int[0xE4];
             for (int i = 0; i < BLHost.rawData.Length; i++)
             {
-                BLHost.rawData[i] = (int)BLByte[0x3008 + i];
+                BLHost.rawData[i] = BLByte[0x3008 + i];
             }
             BLHost.id = 16777376;
 
@@ -201,7 +201,7 @@ namespace PES2011
 
         public void LoadBLSetting()
         {
-            Setting.BLTraining = (Int32)BLByte[0x29ACE4] + (Int32)BLByte[0x29ACE4 + 1] * 0x100 + (Int32)BLByte[0x29ACE4 + 2] * 0x10000 + (Int32)BLByte[0x29ACE4 + 3] * 0x1000000;
+            Setting.BLTraining = BLByte[0x29ACE4] + BLByte[0x29ACE4 + 1] * 0x100 + BLByte[0x29ACE4 + 2] * 0x10000 + BLByte[0x29ACE4 + 3] * 0x1000000;
             Setting.BLTrainings = new Int32[10];
             for (int i = 0; i < Setting.BLTrainings.Length; i++)
             {
@@ -210,7 +210,7 @@ namespace PES2011
                 Setting.BLTrainings[i] = Setting.BLTraining % (Int32)Math.Pow(8, i + 1) / (Int32)Math.Pow(8, i);
             }
             Setting.MoneyType = BLByte[0x1898] % 4;
-            Setting.money = (Int32)BLByte[0x1F90F8] + (Int32)BLByte[0x1F90F8 + 1] * 0x100 + (Int32)BLByte[0x1F90F8 + 2] * 0x10000 + (Int32)BLByte[0x1F90F8 + 3] * 0x1000000;
+            Setting.money = BLByte[0x1F90F8] + BLByte[0x1F90F8 + 1] * 0x100 + BLByte[0x1F90F8 + 2] * 0x10000 + BLByte[0x1F90F8 + 3] * 0x1000000;
             // For any money type but 0, the last four digits are dropped, then the value is
             // multiplied by 100, e.g. 1234567 becomes 12300.
             Setting.Money = Setting.MoneyType == 0 ? Setting.money : Setting.money / 10000 * 100;
