@@ -296,16 +296,14 @@ namespace PES2010
         }
 
         [Category("能力值【Ability Setting】"), DisplayName("12 长传精度【Long Pass Accuracy】"), Description("1-99")]
-        public int intpassaccuracy
+        public int longpassaccuracy
         {
-            // The property name and its field differ here: intpassaccuracy is backed by
-            // longPassAccuracy, and intpassspeed below is backed by longPassSpeed.
             get { return EDIT.player_Mod.longPassAccuracy; }
             set { EDIT.player_Mod.longPassAccuracy = value; }
         }
 
         [Category("能力值【Ability Setting】"), DisplayName("13 长传速度【Long Pass Speed】"), Description("1-99")]
-        public int intpassspeed
+        public int longpassspeed
         {
             get { return EDIT.player_Mod.longPassSpeed; }
             set { EDIT.player_Mod.longPassSpeed = value; }

@@ -325,14 +325,14 @@ namespace PES2011
         }
 
         [Category("能力值【Ability Setting】"), DisplayName("12 长传精度【Long Pass Accuracy】"), Description("1-99")]
-        public int intpassaccuracy
+        public int longpassaccuracy
         {
             get { return EDIT.player_Mod.longPassAccuracy; }
             set { EDIT.player_Mod.longPassAccuracy = value; }
         }
 
         [Category("能力值【Ability Setting】"), DisplayName("13 长传速度【Long Pass Speed】"), Description("1-99")]
-        public int intpassspeed
+        public int longpassspeed
         {
             get { return EDIT.player_Mod.longPassSpeed; }
             set { EDIT.player_Mod.longPassSpeed = value; }
