@@ -37,10 +37,10 @@ namespace PES2011
 
             LoadBLSetting();
 
-            loadBLHost();
+            LoadBLHost();
         }
 
-        public void loadBLHost()
+        public void LoadBLHost()
         {
             // SaveBL writes this same 0xE4-byte range back to 0x3008, so the length must stay in
             // step.
