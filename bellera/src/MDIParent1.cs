@@ -260,14 +260,14 @@ namespace bellera
                         continue;
                     }
 
-                    TreeNode tnCladdDire = new TreeNode(fileName, 1, 1);
-                    tnCladdDire.Name = tnCladdDire.Text;
-                    tnCladdDire.Tag = filePath;
+                    TreeNode tnSubDire = new TreeNode(fileName, 1, 1);
+                    tnSubDire.Name = tnSubDire.Text;
+                    tnSubDire.Tag = filePath;
                     Assembly ass = Assembly.LoadFile(filePath);
                     // Text becomes the assembly description, while Name stays the folder name that
                     // the loader needs to build the type name.
-                    tnCladdDire.Text = ((AssemblyDescriptionAttribute)Attribute.GetCustomAttribute(ass, typeof(AssemblyDescriptionAttribute))).Description;
-                    tnDire.Nodes.Add(tnCladdDire);
+                    tnSubDire.Text = ((AssemblyDescriptionAttribute)Attribute.GetCustomAttribute(ass, typeof(AssemblyDescriptionAttribute))).Description;
+                    tnDire.Nodes.Add(tnSubDire);
                 }
             }
             #endregion
