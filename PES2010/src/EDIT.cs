@@ -430,7 +430,7 @@ namespace PES2010
 		{
             // This only adds columns. It relies on the caller having cleared lvw first, or the
             // columns repeat. The column order must match the subitem order in
-            // RefreshUnFixedOfListview and the SubItems indexes in RefreshUnfixedOfListview1.
+            // RefreshUnFixedOfListview and the SubItems indexes in RefreshSelectedOfListview.
             switch (PES.modifyType)
             {
                 case "editallplayers":
@@ -855,7 +855,7 @@ namespace PES2010
         /// This refreshes the selected rows after an edit. For a large selection (more than 10000
         /// cells), it rebuilds the whole list instead of patching each cell.
         /// </summary>
-        public void RefreshUnfixedOfListview1(ListView lvw)
+        public void RefreshSelectedOfListview(ListView lvw)
         {
             if (lvw.SelectedItems.Count * lvw.Columns.Count > 10000)
             {

@@ -1849,7 +1849,7 @@ namespace PES2010
             #endregion
 
             // The right list view is refreshed from EDIT.player so that it shows the new values.
-            f.edit.RefreshUnfixedOfListview1(f.lvwRight);
+            f.edit.RefreshSelectedOfListview(f.lvwRight);
         }
 
         /// <summary>
@@ -1980,7 +1980,7 @@ namespace PES2010
             }
             #endregion
 
-            f.edit.RefreshUnfixedOfListview1(f.lvwRight);
+            f.edit.RefreshSelectedOfListview(f.lvwRight);
         }
 
         /// <summary>

@@ -423,7 +423,7 @@ namespace PES2010
                     }
                 }
 
-                edit.RefreshUnfixedOfListview1(lvwRight);
+                edit.RefreshSelectedOfListview(lvwRight);
             }
             else
             {

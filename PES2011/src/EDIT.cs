@@ -1142,7 +1142,7 @@ namespace PES2011
         public static Player player_Mod;
         /// <summary>
         /// A change mask. A nonzero field, or a non-null name, marks that column as edited.
-        /// RefreshUnfixedOfListview1 updates only the marked cells.
+        /// RefreshSelectedOfListview updates only the marked cells.
         /// </summary>
         public static Player player_B;
 
@@ -1779,7 +1779,7 @@ namespace PES2011
         /// <summary>
         /// Adds the column headers for the current mode and view. The order here must match the
         /// SubItems order in RefreshUnFixedOfListview and the SubItems indexes used in
-        /// RefreshUnfixedOfListview1. Column 0 is the row number, 1 is the id and 2 is the name, so
+        /// RefreshSelectedOfListview. Column 0 is the row number, 1 is the id and 2 is the name, so
         /// attributes start at index 3.
         /// </summary>
         public void RefreshFixedOfListview(ListView lvw)
@@ -2325,7 +2325,7 @@ namespace PES2011
         /// Refreshes only the selected rows after an edit. The k-th selected item must correspond
         /// to PES.useRow[0, k], in the same order SelectedItems is enumerated.
         /// </summary>
-        public void RefreshUnfixedOfListview1(ListView lvw)
+        public void RefreshSelectedOfListview(ListView lvw)
         {
 
             // Above 100000 selected cells, the whole list is rebuilt instead of updated cell by

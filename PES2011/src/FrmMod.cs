@@ -1909,7 +1909,7 @@ namespace PES2011
 
 
             //刷新没有被固定的行
-            f.edit.RefreshUnfixedOfListview1(f.lvwRight);
+            f.edit.RefreshSelectedOfListview(f.lvwRight);
         }
 
         //子对话框返回的操作：球员信息（成长）
@@ -2022,7 +2022,7 @@ namespace PES2011
             }
 
             //刷新没有被固定的行
-            f.edit.RefreshUnfixedOfListview1(f.lvwRight);
+            f.edit.RefreshSelectedOfListview(f.lvwRight);
 
         }
 
