@@ -261,7 +261,7 @@ namespace PES2010
                     break;
                 #endregion
 
-                #region 注册位置【StartedPositon】
+                #region 注册位置【StartedPosition】
                 case "00 注册位置【StartedPosition】":
                     EDIT.player_B.startedPosition = 1;
                     break;
