@@ -825,7 +825,7 @@ namespace PES2010
             // 
             this.cmsBLPlayer.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmBL球队球员修改});
-            this.cmsBLPlayer.Name = "cmsBLTeam";
+            this.cmsBLPlayer.Name = "cmsBLPlayer";
             this.cmsBLPlayer.Size = new System.Drawing.Size(101, 26);
             // 
             // tsmBL球队球员修改
